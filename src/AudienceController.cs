@@ -1,0 +1,778 @@
+using UnityEngine;
+using System.Xml.Serialization;
+
+public class AudienceController : MonoBehaviour
+{
+    public const string path = "Items";
+    public GameObject[] MyAudience, MyEnemy, Level1paths, Level2paths, Level3paths, Level4paths, Level5paths, Level6paths, Level7paths, Level8paths, Level9paths, Level10paths, Level11paths, Level12paths, Level13paths, Level14paths, Level15paths, Level16paths, Level17paths, Level18paths, Level19paths, Level20paths, Level21paths, Level22paths, Level23paths, Level24paths, Level25paths, Level26paths, Level27paths, Level28paths, Level29paths, Level30paths;
+    int temp;
+    private void Awake()
+    {
+        for (var i = 1; i < MyEnemy.Length; i++)
+        {
+
+
+            MyEnemy[i].gameObject.SetActive(false);
+
+        }
+    }
+    public void GameStart()
+    {
+
+
+        temp = 1;
+        if (GameRecord.SelectedLevel == 1)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level1paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level1paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[1].gameObject.SetActive(true);
+            MyEnemy[1].transform.position = Level1paths[4].transform.position;
+            MyEnemy[1].GetComponent<SWS.splineMove>().SetPath(Level1paths[temp].GetComponent<SWS.PathManager>());
+
+
+        }
+        else if (GameRecord.SelectedLevel == 2)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level2paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level2paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[2].gameObject.SetActive(true);
+            MyEnemy[2].transform.position = Level2paths[4].transform.position;
+            MyEnemy[2].GetComponent<SWS.splineMove>().SetPath(Level2paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 3)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level3paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level3paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+            MyEnemy[3].gameObject.SetActive(true);
+            MyEnemy[3].transform.position = Level3paths[4].transform.position;
+            MyEnemy[3].GetComponent<SWS.splineMove>().SetPath(Level3paths[temp].GetComponent<SWS.PathManager>());
+
+        }
+        else if (GameRecord.SelectedLevel == 4)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level4paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level4paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[4].gameObject.SetActive(true);
+            MyEnemy[4].transform.position = Level4paths[4].transform.position;
+            MyEnemy[4].GetComponent<SWS.splineMove>().SetPath(Level4paths[temp].GetComponent<SWS.PathManager>());
+
+
+        }
+        else if (GameRecord.SelectedLevel == 5)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level5paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level5paths[temp].GetComponent<SWS.PathManager>());
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+
+        }
+        else if (GameRecord.SelectedLevel == 6)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level6paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level6paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[6].gameObject.SetActive(true);
+            MyEnemy[6].transform.position = Level6paths[4].transform.position;
+            MyEnemy[6].GetComponent<SWS.splineMove>().SetPath(Level6paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 7)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level7paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level7paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+            MyEnemy[7].gameObject.SetActive(true);
+            MyEnemy[7].transform.position = Level7paths[4].transform.position;
+            MyEnemy[7].GetComponent<SWS.splineMove>().SetPath(Level7paths[temp].GetComponent<SWS.PathManager>());
+
+        }
+        else if (GameRecord.SelectedLevel == 8)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level8paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level8paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[8].gameObject.SetActive(true);
+            MyEnemy[8].transform.position = Level8paths[4].transform.position;
+            MyEnemy[8].GetComponent<SWS.splineMove>().SetPath(Level8paths[temp].GetComponent<SWS.PathManager>());
+
+
+        }
+        else if (GameRecord.SelectedLevel == 9)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level9paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level9paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+            MyEnemy[9].gameObject.SetActive(true);
+            MyEnemy[9].transform.position = Level9paths[4].transform.position;
+            MyEnemy[9].GetComponent<SWS.splineMove>().SetPath(Level9paths[temp].GetComponent<SWS.PathManager>());
+
+        }
+        else if (GameRecord.SelectedLevel == 10)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level10paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level10paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[10].gameObject.SetActive(true);
+            MyEnemy[10].transform.position = Level10paths[4].transform.position;
+            MyEnemy[10].GetComponent<SWS.splineMove>().SetPath(Level10paths[temp].GetComponent<SWS.PathManager>());
+
+        }
+        else if (GameRecord.SelectedLevel == 11)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level11paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level11paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+            MyEnemy[11].gameObject.SetActive(true);
+            MyEnemy[11].transform.position = Level11paths[4].transform.position;
+            MyEnemy[11].GetComponent<SWS.splineMove>().SetPath(Level11paths[temp].GetComponent<SWS.PathManager>());
+
+        }
+        else if (GameRecord.SelectedLevel == 12)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level12paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level12paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[12].gameObject.SetActive(true);
+            MyEnemy[12].transform.position = Level12paths[4].transform.position;
+            MyEnemy[12].GetComponent<SWS.splineMove>().SetPath(Level12paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 13)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level13paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level13paths[temp].GetComponent<SWS.PathManager>());
+
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+        }
+        else if (GameRecord.SelectedLevel == 14)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level14paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level14paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[14].gameObject.SetActive(true);
+            MyEnemy[14].transform.position = Level14paths[4].transform.position;
+            MyEnemy[14].GetComponent<SWS.splineMove>().SetPath(Level14paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 15)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level15paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level15paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[15].gameObject.SetActive(true);
+            MyEnemy[15].transform.position = Level15paths[4].transform.position;
+            MyEnemy[15].GetComponent<SWS.splineMove>().SetPath(Level15paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 16)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level16paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level16paths[temp].GetComponent<SWS.PathManager>());
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 17)
+        {
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level17paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level17paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+            MyEnemy[17].gameObject.SetActive(true);
+            MyEnemy[17].transform.position = Level17paths[4].transform.position;
+            MyEnemy[17].GetComponent<SWS.splineMove>().SetPath(Level17paths[temp].GetComponent<SWS.PathManager>());
+
+        }
+        else if (GameRecord.SelectedLevel == 18)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level18paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level18paths[temp].GetComponent<SWS.PathManager>());
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+
+        }
+        else if (GameRecord.SelectedLevel == 19)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level19paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level19paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[19].gameObject.SetActive(true);
+            MyEnemy[19].transform.position = Level19paths[4].transform.position;
+            MyEnemy[19].GetComponent<SWS.splineMove>().SetPath(Level19paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 20)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level20paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level20paths[temp].GetComponent<SWS.PathManager>());
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+
+        }
+        else if (GameRecord.SelectedLevel == 21)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level21paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level21paths[temp].GetComponent<SWS.PathManager>());
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+
+        }
+
+
+        else if (GameRecord.SelectedLevel == 22)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level22paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level22paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[22].gameObject.SetActive(true);
+            MyEnemy[22].transform.position = Level22paths[4].transform.position;
+            MyEnemy[22].GetComponent<SWS.splineMove>().SetPath(Level22paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+        else if (GameRecord.SelectedLevel == 23)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level23paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level23paths[temp].GetComponent<SWS.PathManager>());
+
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+        }
+
+        else if (GameRecord.SelectedLevel == 24)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level24paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level24paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+
+            MyEnemy[24].gameObject.SetActive(true);
+            MyEnemy[24].transform.position = Level24paths[4].transform.position;
+            MyEnemy[24].GetComponent<SWS.splineMove>().SetPath(Level24paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+
+
+        }
+
+        else if (GameRecord.SelectedLevel == 25)
+        {
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level25paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level25paths[temp].GetComponent<SWS.PathManager>());
+
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+        }
+
+        else if (GameRecord.SelectedLevel == 26)
+        {
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level26paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level26paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+            MyEnemy[26].gameObject.SetActive(true);
+            MyEnemy[26].transform.position = Level26paths[4].transform.position;
+            MyEnemy[26].GetComponent<SWS.splineMove>().SetPath(Level26paths[temp].GetComponent<SWS.PathManager>());
+        }
+
+        else if (GameRecord.SelectedLevel == 27)
+        {
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level27paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level27paths[temp].GetComponent<SWS.PathManager>());
+
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+
+        }
+
+        else if (GameRecord.SelectedLevel == 28)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level28paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level28paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+
+            MyEnemy[28].gameObject.SetActive(true);
+            MyEnemy[28].transform.position = Level28paths[4].transform.position;
+            MyEnemy[28].GetComponent<SWS.splineMove>().SetPath(Level28paths[temp].GetComponent<SWS.PathManager>());
+
+
+
+        }
+
+        else if (GameRecord.SelectedLevel == 29)
+        {
+
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level29paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level29paths[temp].GetComponent<SWS.PathManager>());
+
+                levelcontainer container = levelcontainer.Load(path);
+                foreach (Level lvl in container.Levels)
+                {
+
+                    if (GameRecord.SelectedLevel == lvl.name)
+                    {
+                        MyEnemy[GameRecord.SelectedLevel].transform.position = new Vector3(lvl.enemyPosX, lvl.enemyPosY, lvl.enemyPosZ);
+                        MyEnemy[GameRecord.SelectedLevel].gameObject.SetActive(true);
+                    }
+                }
+
+                temp++;
+            }
+        }
+
+        else if (GameRecord.SelectedLevel == 30)
+        {
+
+            for (var i = 1; i < MyAudience.Length; i++)
+            {
+                if (temp % 4 == 0)
+                {
+
+                    temp = 1;
+                }
+                MyAudience[i].transform.position = Level30paths[temp].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level30paths[temp].GetComponent<SWS.PathManager>());
+                temp++;
+            }
+
+            MyEnemy[30].gameObject.SetActive(true);
+            MyEnemy[30].transform.position = Level30paths[4].transform.position;
+            MyEnemy[30].GetComponent<SWS.splineMove>().SetPath(Level30paths[temp].GetComponent<SWS.PathManager>());
+        }
+    }
+
+    void Update()
+    {
+
+
+
+    }
+
+
+}

@@ -1,0 +1,256 @@
+using UnityEngine;
+using UnityEngine.Networking;
+using UnityEngine.UI;
+
+public class BuyBulletsAk47 : MonoBehaviour {
+
+	SoundManager _refsoundManager;
+	private int index;
+
+	public Image PopUpBuyItNow;
+	public GameObject NotEnoughCoins_Image;
+	public Image[] PackImages;
+	public Button ForwardArrowButton, BackwardArrowButton;
+
+	int BulletsNumber = 25;
+	int PackOf3Multiplier = 4;
+	int PackOf5Multiplier = 7;
+	int PackOf10Multiplier = 12;
+	int PackOf15Multiplier = 17;
+	int PackOf25Multiplier = 27;
+	
+	void Awake()
+	{
+		for (int i = 4; i < PackImages.Length; i++)
+		{
+			PackImages[i].gameObject.SetActive(false);
+			BackwardArrowButton.interactable = false;
+		}	
+		PopUpBuyItNow.gameObject.SetActive(false);
+		NotEnoughCoins_Image.gameObject.SetActive(false);
+	}
+	
+	
+	// Use this for initialization
+	void Start () 
+	{
+		_refsoundManager = GameObject.FindGameObjectWithTag ("SoundManager").GetComponent<SoundManager> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	public void BackButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		GameObject obj = Instantiate(Resources.Load("Guns"), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+		obj.transform.parent = GameObject.Find ("Canvas").transform;
+		obj.GetComponent<RectTransform>().localPosition = new Vector3(1, 1, 1);
+		obj.GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1);
+		Destroy(this.gameObject);
+	}
+
+	public void PackOf1BuyButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		if (GameRecord.CollectedCoins >= 2500)
+		{
+			PopUpBuyItNow.gameObject.SetActive(true);
+			index = 1;
+		}
+		else
+		{
+			NotEnoughCoins_Image.gameObject.SetActive(true);
+		}
+	}
+
+	public void PackOf3BuyButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		if (GameRecord.CollectedCoins >= 5500)
+		{
+			PopUpBuyItNow.gameObject.SetActive(true);
+			index = 2;
+		}
+		else
+		{
+			NotEnoughCoins_Image.gameObject.SetActive(true);
+		}
+	}
+
+	public void PackOf5BuyButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		if (GameRecord.CollectedCoins >= 9500)
+		{
+			PopUpBuyItNow.gameObject.SetActive(true);
+			index = 3;
+		}
+		else
+		{
+			NotEnoughCoins_Image.gameObject.SetActive(true);
+		}
+	}
+
+	public void PackOf10BuyButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		if (GameRecord.CollectedCoins >= 11500)
+		{
+			PopUpBuyItNow.gameObject.SetActive(true);
+			index = 4;
+		}
+		else
+		{
+			NotEnoughCoins_Image.gameObject.SetActive(true);
+		}
+	}
+
+	public void PackOf15BuyButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		if (GameRecord.CollectedCoins >= 14500)
+		{
+			PopUpBuyItNow.gameObject.SetActive(true);
+			index = 5;
+		}
+		else
+		{
+			NotEnoughCoins_Image.gameObject.SetActive(true);
+		}
+	}
+
+	public void PackOf25BuyButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		if (GameRecord.CollectedCoins >= 17000)
+		{
+			PopUpBuyItNow.gameObject.SetActive(true);
+			index = 6;
+		}
+		else
+		{
+			NotEnoughCoins_Image.gameObject.SetActive(true);
+		}
+	}
+
+	public void ForwardArrowButtonFunct()
+	{
+		_refsoundManager.PlayBtnSound ();
+		for (int i = 1; i < PackImages.Length; i++)
+		{
+			PackImages[i].gameObject.SetActive(false);
+		}
+		for (int i = 4; i < PackImages.Length; i++)
+		{
+			PackImages[i].gameObject.SetActive(true);
+		}
+		ForwardArrowButton.interactable = false;
+		BackwardArrowButton.interactable = true;
+	}
+
+	public void BackwardArrowButtonFunct()
+	{
+		_refsoundManager.PlayBtnSound ();
+		for (int i = 1; i < PackImages.Length; i++)
+		{
+			PackImages[i].gameObject.SetActive(false);
+		}
+		for (int i = 1; i < PackImages.Length - 3; i++)
+		{
+			PackImages[i].gameObject.SetActive(true);
+		}
+		BackwardArrowButton.interactable = false;
+		ForwardArrowButton.interactable = true;
+	}
+
+	public void YesButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		if (index == 1)
+		{
+			if (GameRecord.CollectedCoins >= 2500){
+				GameRecord.CollectedCoins -= 2500;
+				StoreRecord.Ak47BulletsCount += BulletsNumber;
+			}
+			else
+			{
+				Debug.Log("Not enought coins");
+			}
+		}
+		else if (index == 2)
+		{
+			if (GameRecord.CollectedCoins >= 5500)
+			{
+				GameRecord.CollectedCoins -= 5500;
+				StoreRecord.Ak47BulletsCount += BulletsNumber*PackOf3Multiplier;
+			}
+			else
+			{
+				Debug.Log("Not enought coins");
+			}
+		}
+		else if (index == 3)
+		{
+			if (GameRecord.CollectedCoins >= 9500)
+			{
+				GameRecord.CollectedCoins -= 9500;
+				StoreRecord.Ak47BulletsCount += BulletsNumber*PackOf5Multiplier;
+			}
+			else
+			{
+				Debug.Log("Not enought coins");
+			}
+		}
+		else if (index == 4)
+		{
+			if (GameRecord.CollectedCoins >= 11500)
+			{
+				GameRecord.CollectedCoins -= 11500;
+				StoreRecord.Ak47BulletsCount += BulletsNumber * PackOf10Multiplier;
+			}
+			else
+			{
+				Debug.Log("Not enought coins");
+			}
+		}
+		else if (index == 5)
+		{
+			if (GameRecord.CollectedCoins >= 14500)
+			{
+				GameRecord.CollectedCoins -= 14500;
+				StoreRecord.Ak47BulletsCount += BulletsNumber * PackOf15Multiplier;
+			}
+			else
+			{
+				Debug.Log("Not enought coins");
+			}
+		}
+		else if (index == 6)
+		{
+			if (GameRecord.CollectedCoins >= 17000)
+			{
+				GameRecord.CollectedCoins -= 17000;
+				StoreRecord.Ak47BulletsCount += BulletsNumber * PackOf25Multiplier;
+			}
+			else
+			{
+				Debug.Log("Not enought coins");
+			}
+		}
+		PopUpBuyItNow.gameObject.SetActive(false);
+	}
+
+	public void NoButton()
+	{
+		_refsoundManager.PlayBtnSound ();
+		PopUpBuyItNow.gameObject.SetActive(false);
+	}
+
+	public void CrossButton_NotEnoughCoinsPopup()
+	{
+		NotEnoughCoins_Image.gameObject.SetActive(false);
+	}
+}

@@ -1,0 +1,78 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class UpgradeSniperMenu : MonoBehaviour
+{
+	SoundManager _refsoundManager;
+	// Use this for initialization
+	public void Start ()
+    {
+        _refsoundManager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>(); 
+		for (int i = 0; i < BackSlider.Length; i++) {
+			BackSlider[i].value = 0.2f; 
+		}
+    }
+	public void valuechangeCheck()
+	{
+	
+	}
+	// Update is called once per frame
+	void Update ()
+    {
+	
+	}
+    public Slider[] MainSlider;
+    public Slider[] BackSlider;
+    public void DamageButton()
+	{
+		_refsoundManager.PlayBtnSound(); 
+		MainSlider[0].value+=0.1f; 
+		BackSlider[0].value+=0.1f; 
+	
+	}
+	public void RangeButton()
+	{
+		_refsoundManager.PlayBtnSound(); 
+		MainSlider[1].value+=0.1f; 
+		BackSlider[1].value+=0.1f; 
+	}
+	public void ReloadButton()
+	{
+		
+		_refsoundManager.PlayBtnSound(); 
+		MainSlider[2].value+=0.1f; 
+		BackSlider[2].value+=0.1f; 
+	}
+	public void ClipSizeButton()
+	{
+		
+		_refsoundManager.PlayBtnSound(); 
+		MainSlider[4].value+=0.1f; 
+		BackSlider[4].value+=0.1f; 
+		
+	}
+	public void BodyButton()
+	{
+		
+		_refsoundManager.PlayBtnSound(); 
+		MainSlider[3].value+=0.1f; 
+		BackSlider[3].value+=0.1f; 
+	}
+	public void ZoomButton()
+	{
+		
+		_refsoundManager.PlayBtnSound(); 
+		MainSlider[5].value+=0.1f; 
+		BackSlider[5].value+=0.1f; 
+	}
+	public void BackButton()
+	{
+		_refsoundManager.PlayBtnSound(); 
+		GameObject go1 = Instantiate(Resources.Load("SniperMenu"),new Vector3(0,0,0), Quaternion.Euler(0,0,0)) as GameObject; 
+		go1.transform.parent = GameObject.Find("Canvas").transform; 
+		go1.GetComponent<RectTransform>().localPosition = new Vector3(1,1,1); 
+		go1.GetComponent<RectTransform>().localScale = new Vector3(1,1,1); 
+		
+		Destroy(this.gameObject); 
+	}
+}
