@@ -16,7 +16,7 @@ public class Follow : MonoBehaviour
     public GameObject Bloodparticle;
     public GameObject BloodFallDownParticle;
     public GameObject BulletMark;
-    public CameraAnimatorScript _cameraAnim;
+    public Dieanimation _cameraAnim;
     float TimeDelay;
     bullet _referencetobullet;
     bool isSmokeParticleInstantiated;
@@ -33,7 +33,7 @@ public class Follow : MonoBehaviour
     {
         _referencetobullet = FindObjectOfType<bullet>();
         TimeDelay = 20f + Time.time;
-        _cameraAnim = FindObjectOfType<CameraAnimatorScript>();
+        _cameraAnim = FindObjectOfType<Dieanimation>();
     }
 
     public void HitPoint(Vector3 HitPoint, GameObject HitPoint2)
@@ -100,7 +100,7 @@ public class Follow : MonoBehaviour
                 {
                     GameObject EnemyName = GameObject.FindGameObjectWithTag("Enemy");
                     Destroy(MyBullet.gameObject);
-                    _cameraAnim.deathAnimation();
+                    _cameraAnim.setbool();
                     EnemyPosGameObject.GetComponent<EnemyDamageHandler>().EnemyDie();
                     if (_referencetobullet != null)
                     {

@@ -1916,7 +1916,7 @@ public class GunsManager : MonoBehaviour
             StoreRecord.UpBody_2 = BackSliders[6].value;
             if (ClipSizeflag)
             {
-                GameRecord.weapon1ClipSize++;
+                GameRecord.weapon2ClipSize++;
                 ClipSizeflag = false;
             }
         }
@@ -1936,7 +1936,7 @@ public class GunsManager : MonoBehaviour
             StoreRecord.UpBody_3 = BackSliders[6].value;
             if (ClipSizeflag)
             {
-                GameRecord.weapon1ClipSize++;
+                GameRecord.weapon3ClipSize++;
                 ClipSizeflag = false;
             }
         }
@@ -1956,7 +1956,7 @@ public class GunsManager : MonoBehaviour
             StoreRecord.UpBody_4 = BackSliders[6].value;
             if (ClipSizeflag)
             {
-                GameRecord.weapon1ClipSize++;
+                GameRecord.weapon4ClipSize++;
                 ClipSizeflag = false;
             }
         }
@@ -1976,7 +1976,7 @@ public class GunsManager : MonoBehaviour
             StoreRecord.UpBody_5 = BackSliders[6].value;
             if (ClipSizeflag)
             {
-                GameRecord.weapon1ClipSize++;
+                GameRecord.weapon4ClipSize++;
                 ClipSizeflag = false;
             }
         }

@@ -809,7 +809,7 @@ public class LevelSelection03 : MonoBehaviour {
 	public void StartMissionBtnFunc() {
 		_refsoundManager.PlayBtnSound();
 		if(indexNo == 1) {
-			GameRecord.SelectedLevel = indexNo * 10;
+			GameRecord.SelectedLevel = indexNo + 10;
 			Debug.Log ("Level "+indexNo % 10+" of mission "+GameRecord.SelectedMission+ " is loaded");
 			_refsoundManager.Musicbtnoff();
 			_refsoundManager.citymusicoffandon();
