@@ -8,6 +8,7 @@ namespace Host
 		public static int Main(string[] args)
 		{
 			Scenes.Setup(args.Length > 0 ? args[0] : "MainMenu");
+			UnityEngine.Engine.Frame();
 			string line;
 			while (!UnityEngine.Application.quitRequested && (line = Console.ReadLine()) != null)
 			{
