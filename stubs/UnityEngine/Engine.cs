@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: not Unity itself. A plain frame loop that runs the
 // MonoBehaviour life cycle (Awake, OnEnable, Start, Update, coroutines and invokes, LateUpdate,
-// OnRenderImage, OnGUI, OnDisable, OnDestroy, OnLevelWasLoaded), end-of-frame destroys and scene loads.
+// OnRenderImage, OnGUI, OnDisable, OnDestroy, OnLevelWasLoaded), end-of-frame destroys, scene loads as the next frame begins.
 // It is public so that the host program (example/) and the tests can register scenes and drive frames.
 using System;
 using System.Collections;
@@ -70,7 +70,7 @@ namespace UnityEngine
 		static void LoadNow(int index)
 		{
 			pendingLoad = -1;
-			foreach (GameObject g in Live().Where(g => g.transform.parent == null && !g.keepOnLoad)) DestroyNow(g);
+			foreach (GameObject g in Live().Where(g => g.transform.parent == null && !g.keepOnLoad).ToList()) DestroyNow(g);
 			Application.loadedLevel = index;
 			Application.loadedLevelName = scenes[index].Key;
 			building++;
@@ -84,6 +84,8 @@ namespace UnityEngine
 		{
 			Time.Advance();
 			Input.BeginFrame();
+			// A scene load asked for in the last frame takes place as this one begins, before its Starts (as Unity's).
+			if (pendingLoad >= 0) LoadNow(pendingLoad);
 			for (int pass = 0; pass < 10; pass++)
 			{
 				List<MonoBehaviour> toStart = ActiveBehaviours().Where(m => !m.started).ToList();
@@ -120,7 +122,6 @@ namespace UnityEngine
 				destroys.Remove(p);
 				if (p.target) DestroyNow(p.target);
 			}
-			if (pendingLoad >= 0) LoadNow(pendingLoad);
 			Input.EndFrame();
 		}
 
