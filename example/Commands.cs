@@ -62,13 +62,14 @@ namespace Host
 			return "";
 		}
 
-		/// <summary>The screen: each active object with a UI component, what OnGUI drew, and what the crosshair is on.</summary>
+		/// <summary>The screen: each active object with a UI component and what it shows; each scripted or recording object
+		/// in the world with its place and what it was told (animation, sound, particles, camera); what OnGUI drew; the crosshair.</summary>
 		public static string Show()
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("scene: " + Application.loadedLevelName);
 			foreach (GameObject g in Engine.Live().Where(g => g.transform.parent == null)) Describe(g.transform, 0, sb);
-			foreach (string d in GUI.lastFrame) sb.AppendLine("gui: " + d);
+			foreach (string d in GUI.lastFrame) sb.AppendLine("gui: " + d.Replace("\n", " "));
 			Camera cam = Camera.main;
 			RaycastHit hit;
 			if (cam != null && cam.isActiveAndEnabled && Physics.Raycast(cam.ScreenPointToRay(new Vector2(Screen.width / 2, Screen.height / 2)), out hit))
@@ -81,6 +82,9 @@ namespace Host
 			GameObject g = t.gameObject;
 			if (!g.activeInHierarchy) return;
 			string what = string.Join(", ", g.GetComponents<Component>().Select(Shows).Where(s => s != null));
+			bool scripted = g.GetComponents<MonoBehaviour>().Any(m => m.GetType().Assembly == typeof(GameRecord).Assembly);
+			if (!(t is RectTransform) && (what.Length > 0 || scripted))
+				what = "at " + t.position + " yaw " + t.eulerAngles.y.ToString("F0", CultureInfo.InvariantCulture) + (what.Length > 0 ? ", " + what : "");
 			if (what.Length > 0) sb.AppendLine(new string(' ', depth * 2) + g.name + ": " + what);
 			foreach (Transform c in t) Describe(c, what.Length > 0 ? depth + 1 : depth, sb);
 		}
@@ -91,6 +95,16 @@ namespace Host
 			if (c is Button) return ((Button)c).interactable ? "button" : "button (disabled)";
 			if (c is Slider) return "slider " + ((Slider)c).value.ToString("0.##", CultureInfo.InvariantCulture);
 			if (c is Image && ((Image)c).enabled && ((Image)c).sprite != null) return "image " + ((Image)c).sprite.name;
+			Animator a = c as Animator;
+			if (a != null && (a.state != null || a.parameters.Count > 0)) return "animator " + string.Join(" ", new[] { a.state }.Concat(a.parameters.Select(kv => kv.Key + "=" + kv.Value)).Where(x => x != null));
+			if (c is Animation && ((Animation)c).isPlaying) return "animation " + ((Animation)c).playing;
+			AudioSource s = c as AudioSource;
+			if (s != null && (s.isPlaying || s.played.Count > 0))
+				return "sound" + (s.isPlaying ? " playing" : "") + (s.played.Count > 0 ? " last " + s.played.Last() + " (" + s.played.Count + " played)" : "") + (s.mute ? " muted" : "") + (s.pitch != 1f ? " pitch " + s.pitch.ToString("0.##", CultureInfo.InvariantCulture) : "");
+			if (c is ParticleSystem && ((ParticleSystem)c).emitted > 0) return "particles " + ((ParticleSystem)c).emitted;
+			Camera cam = c as Camera;
+			if (cam != null && cam.enabled) return "camera fov " + cam.fieldOfView.ToString("0.#", CultureInfo.InvariantCulture) + (cam.rendered.Count > 0 ? " through " + string.Join(", ", cam.rendered) : "");
+			if (c is SWS.splineMove && ((SWS.splineMove)c).tween != null && ((SWS.splineMove)c).tween.IsPlaying()) return "moving";
 			return null;
 		}
 	}

@@ -11,6 +11,8 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float fieldOfView = 60f;
+		/// <summary>The materials the image passed through in the last frame.</summary>
+		public List<string> rendered = new List<string>();
 		public static Camera main { get { GameObject g = GameObject.FindGameObjectWithTag("MainCamera"); return g ? g.GetComponent<Camera>() : null; } }
 		/// <summary>A ray from the camera along its view; the screen centre is straight ahead.</summary>
 		public Ray ScreenPointToRay(Vector3 p)

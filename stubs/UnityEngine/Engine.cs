@@ -100,7 +100,7 @@ namespace UnityEngine
 			}
 			Each("Update");
 			foreach (Routine r in routines.ToList()) if (!r.endOfFrame && Ready(r)) Step(r);
-			foreach (Pending p in invokes.Where(p => p.at <= Time.time).ToList())
+			foreach (Pending p in invokes.Where(p => Due(p.at)).ToList())
 			{
 				invokes.Remove(p);
 				if (p.owner) Call(p.owner, p.method);
@@ -109,15 +109,20 @@ namespace UnityEngine
 			foreach (Camera cam in Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Camera>()).Where(c => c.enabled).ToList())
 			{
 				RenderTexture src = new RenderTexture(Screen.width, Screen.height, 24), dst = new RenderTexture(Screen.width, Screen.height, 24);
+				List<string> rendered = new List<string>();
 				foreach (MonoBehaviour m in cam.gameObject.components.OfType<MonoBehaviour>().Where(m => m.isActiveAndEnabled).ToList())
+				{
 					Call(m, "OnRenderImage", src, dst);
+					if (dst.lastMaterial != null) { rendered.Add(dst.lastMaterial.name); dst.lastMaterial = null; }
+				}
+				cam.rendered = rendered;
 			}
 			GUI.BeginFrame();
 			Each("OnGUI");
 			GUI.EndFrame();
 			foreach (Routine r in routines.ToList()) if (r.endOfFrame) { r.endOfFrame = false; Step(r); }
 			routines.RemoveAll(r => r.done);
-			foreach (Pending p in destroys.Where(p => p.at <= Time.time).ToList())
+			foreach (Pending p in destroys.Where(p => Due(p.at)).ToList())
 			{
 				destroys.Remove(p);
 				if (p.target) DestroyNow(p.target);
@@ -180,6 +185,9 @@ namespace UnityEngine
 		{
 			if (m.onEnabled) { m.onEnabled = false; Call(m, "OnDisable"); }
 		}
+
+		/// <summary>Whether game time has reached that moment (within float rounding of the frame sum).</summary>
+		static bool Due(float at) { return Time.time + 1e-4f >= at; }
 
 		internal static void ScheduleDestroy(Object o, float t) { destroys.Add(new Pending { target = o, at = Time.time + t }); }
 		static void DestroyNow(Object o)
@@ -291,7 +299,7 @@ namespace UnityEngine
 		{
 			if (r.done || r.owner.destroyed || !routines.Contains(r)) return false;
 			if (r.waitFor != null) return r.waitFor.done;
-			return Time.time >= r.resumeAt;
+			return Due(r.resumeAt);
 		}
 		static void Step(Routine r)
 		{
