@@ -93,11 +93,11 @@ public class ShowcaseTests
 	{
 		TestGame.Start("Showcase");
 		string shown = TestGame.Do("show");
-		Assert.Contains("box \"Scene:\n5 / 8\"", shown);
+		Assert.Contains("box \"Scene: 5 / 8\"", shown);
 
 		shown = TestGame.Do("gui <", "wait 0.1", "show");
 		Assert.Contains("scene: Scene02", shown);
-		Assert.Contains("box \"Scene:\n4 / 8\"", shown);
+		Assert.Contains("box \"Scene: 4 / 8\"", shown);
 		Assert.Contains("BackButton", shown);
 
 		shown = TestGame.Do("gui >", "wait 0.1", "show");
