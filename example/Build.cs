@@ -1,5 +1,6 @@
 // Small builders for the scenes and prefabs: an object, a UI element, a prefab asset.
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -64,6 +65,11 @@ namespace Host
 			GameObject p = Engine.Asset(build);
 			if (name != null) Resources.Register(name, p);
 			return p;
+		}
+		/// <summary>Sets a field as the editor does, a serialized private one too.</summary>
+		public static void Set(object o, string field, object value)
+		{
+			o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
 		}
 		/// <summary>The object named "Canvas" that menus are placed under.</summary>
 		public static GameObject Canvas() { return Ui("Canvas"); }

@@ -3,7 +3,6 @@
 // and paths, and the bullet, smoke, bullet-mark and blood prefabs. Layout as Items.xml's top comment
 // gives it: the player of level n stands at (n*1000, 0, 0) facing +Z; the level's enemy walks across
 // the forward view 60 m ahead (or stands there), the bystanders' paths run off to the sides.
-using System.Reflection;
 using SWS;
 using UnityEngine;
 using UnityEngine.UI;
@@ -163,7 +162,7 @@ namespace Host
 					for (int w = 0; w < Paths[k].Length; w++)
 						B.Obj("Waypoint" + w, paths[k].transform, level.transform.position + Paths[k][w]);
 				}
-				typeof(AudienceController).GetField("Level" + n + "paths").SetValue(ac, paths);
+				B.Set(ac, "Level" + n + "paths", paths);
 				GameObject enemy = Person("Enemy" + n, level.transform, "Enemy", 0.5f);
 				enemy.transform.position = paths[4].transform.position;
 				GameObject body = B.Obj("Enemy" + n + "Body", enemy.transform, "sphere");
@@ -259,18 +258,14 @@ namespace Host
 				f.MyBullet.AddComponent<BulletRotation>();
 				f.BulletCamera = Cam("BulletCamera", g.transform, null);
 				SmoothFollow s = f.BulletCamera.gameObject.AddComponent<SmoothFollow>();
-				Set(s, "target", f.MyBullet.transform);
-				Set(s, "distance", 2f);
-				Set(s, "height", 0.5f);
-				Set(s, "rotationDamping", 3f);
-				Set(s, "heightDamping", 2f);
+				B.Set(s, "target", f.MyBullet.transform);
+				B.Set(s, "distance", 2f);
+				B.Set(s, "height", 0.5f);
+				B.Set(s, "rotationDamping", 3f);
+				B.Set(s, "heightDamping", 2f);
 				return g;
 			});
 		}
 
-		static void Set(object o, string field, object value)
-		{
-			o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
-		}
 	}
 }

@@ -120,7 +120,7 @@ namespace Host
 			cautions[0].gameObject.SetActive(false);
 			Btn("UpgradeIcon", p.transform, "UPGRADE");
 			wiring["levelLockedPopUp"] = PopUp("LevelLockedPopUp", p.transform, "LEVEL LOCKED");
-			foreach (KeyValuePair<string, object> w in wiring) typeof(T).GetField(w.Key).SetValue(s, w.Value);
+			foreach (KeyValuePair<string, object> w in wiring) Build.Set(s, w.Key, w.Value);
 			return p;
 		}
 

@@ -1,7 +1,6 @@
 // The scenes "Scene02" (MainMenuScene02 places the level-completed panel "GamePlay") and "Showcase"
 // (the path demos and the helpers that belong to no menu), and the prefab "GamePlay".
 // Showcase layout: the effects camera at the origin looks along +Z; the demos stand apart from it.
-using System.Reflection;
 using SWS;
 using UnityEngine;
 using UnityStandardAssets.Utility;
@@ -68,9 +67,9 @@ namespace Host
 			B.Add<BulletRotation>(B.Obj("BulletRotation", null, new Vector3(10, 0, -30)));
 			GameObject target = B.Obj("FollowTarget", null, new Vector3(0, 0, 100));
 			SmoothFollow follow = B.Add<SmoothFollow>(Cam("FollowCamera", new Vector3(0, 5, 90), null).gameObject);
-			Set(follow, "target", target.transform);
-			Set(follow, "rotationDamping", 3f);
-			Set(follow, "heightDamping", 2f);
+			B.Set(follow, "target", target.transform);
+			B.Set(follow, "rotationDamping", 3f);
+			B.Set(follow, "heightDamping", 2f);
 			B.Add<DrawGizmos>(B.Obj("DrawGizmos"));
 
 			// The effects: a hit effect that plays one of its sounds and goes after 2 s, leaving its
@@ -80,8 +79,8 @@ namespace Host
 			hit.AddComponent<AudioSource>();
 			hit.AddComponent<AS_SoundOnHit>().Sounds = new[] { B.Clip("hit1"), B.Clip("hit2"), B.Clip("hit3") };
 			TimedObjectDestructor tod = hit.AddComponent<TimedObjectDestructor>();
-			Set(tod, "m_TimeOut", 2f);
-			Set(tod, "m_DetachChildren", true);
+			B.Set(tod, "m_TimeOut", 2f);
+			B.Set(tod, "m_DetachChildren", true);
 			B.Add<ParticleSystem>(B.Obj("Smoke", hit.transform));
 			GameObject gun = B.Obj("Gun", null, new Vector3(0, 0, -90));
 			gun.AddComponent<Animator>();
@@ -116,9 +115,5 @@ namespace Host
 			return g.AddComponent<PathManager>();
 		}
 
-		static void Set(object o, string field, object value)
-		{
-			o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
-		}
 	}
 }
