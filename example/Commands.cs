@@ -1,4 +1,4 @@
-// The host's commands (shared/DESIGN.md, "The start and its commands"): show, click, key, mouse, gui, wait.
+// The host's commands: show, click, key, mouse, gui, wait.
 // Each is followed by one frame (wait and a held key by frames for that long).
 using System;
 using System.Globalization;
@@ -101,7 +101,7 @@ namespace Host
 			AudioSource s = c as AudioSource;
 			if (s != null && (s.isPlaying || s.played.Count > 0))
 				return "sound" + (s.isPlaying ? " playing" : "") + (s.played.Count > 0 ? " last " + s.played.Last() + " (" + s.played.Count + " played)" : "") + (s.mute ? " muted" : "") + (s.pitch != 1f ? " pitch " + s.pitch.ToString("0.##", CultureInfo.InvariantCulture) : "");
-			if (c is ParticleSystem && ((ParticleSystem)c).emitted > 0) return "particles " + ((ParticleSystem)c).emitted;
+			if (c is ParticleSystem) return "particles" + (((ParticleSystem)c).emitted > 0 ? " " + ((ParticleSystem)c).emitted : "");
 			Camera cam = c as Camera;
 			if (cam != null && cam.enabled) return "camera fov " + cam.fieldOfView.ToString("0.#", CultureInfo.InvariantCulture) + (cam.rendered.Count > 0 ? " through " + string.Join(", ", cam.rendered) : "");
 			if (c is SWS.splineMove && ((SWS.splineMove)c).tween != null && ((SWS.splineMove)c).tween.IsPlaying()) return "moving";

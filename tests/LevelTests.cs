@@ -1,4 +1,4 @@
-// Issue 5: the jobs of the level "city shooting final" (one test a job), then the rules they rest on
+// The jobs of the level "city shooting final" (one test a job), then the rules they rest on
 // (cool-down by gun, damage needs, the once-only end of the clock, the weapon unlock levels),
 // through the example's level scene and the handlers its buttons and keys call.
 using System;

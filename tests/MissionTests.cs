@@ -1,4 +1,4 @@
-// Issue 4, jobs 9-13: armor, medipacks, the mission menu, the level panels and the level grids,
+// Armor, medipacks, the mission menu, the level panels and the level grids,
 // through the example's prefabs and the handlers their buttons call.
 using UnityEngine;
 using Xunit;

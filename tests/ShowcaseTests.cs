@@ -1,4 +1,4 @@
-// Issue 6: the scene "Scene02" with its level-completed panel, the path demos, the scene switcher,
+// The scene "Scene02" with its level-completed panel, the path demos, the scene switcher,
 // the movers and the effects of the scene "Showcase", through the example's scenes and the
 // handlers and keys a player uses.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 4, jobs 1-8: the main menu, settings, the store's forwarding, the guns store and its
+// The main menu, settings, the store's forwarding, the guns store and its
 // upgrades, the bullet packs, the weapon pages and their upgrade pages, through the example's
 // scenes and prefabs and the handlers their buttons call.
 using System.Linq;
