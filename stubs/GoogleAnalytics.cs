@@ -30,9 +30,6 @@ public class EventHitBuilder
 	public EventHitBuilder SetEventValue(long eventValue) { value = eventValue; return this; }
 
 	public string GetEventCategory() { return category; }
-	public string GetEventAction() { return action; }
-	public string GetEventLabel() { return label; }
-	public long GetEventValue() { return value; }
 
 	public override string ToString()
 	{

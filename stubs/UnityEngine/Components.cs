@@ -106,7 +106,6 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public bool freezeRotation;
-		public bool isKinematic;
 	}
 
 	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
@@ -122,7 +121,6 @@ namespace UnityEngine
 	{
 		public AnimationClip clip;
 		public WrapMode wrapMode;
-		public bool playAutomatically = true;
 		public Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
 		public string playing;
 		float startedAt;
@@ -160,8 +158,6 @@ namespace UnityEngine
 		public bool GetBool(string n) { object v; return parameters.TryGetValue(n, out v) && (bool)v; }
 		public void SetFloat(string n, float v) { parameters[n] = v; }
 		public float GetFloat(string n) { object v; return parameters.TryGetValue(n, out v) ? (float)v : 0f; }
-		public void SetInteger(string n, int v) { parameters[n] = v; }
-		public void SetTrigger(string n) { parameters[n] = true; }
 		public void CrossFade(string stateName, float transitionDuration) { state = stateName; }
 		public void Play(string stateName) { state = stateName; }
 	}
@@ -175,7 +171,7 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool mute, loop, playOnAwake;
+		public bool mute, loop;
 		public float pitch = 1f, volume = 1f;
 		public bool isPlaying { get; private set; }
 		public List<string> played = new List<string>();
@@ -191,10 +187,7 @@ namespace UnityEngine
 	{
 		public int emitted;
 		public float startRotation;
-		public bool isPlaying { get; private set; }
 		public void Emit(int count) { emitted += count; }
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
 	}
 
 	public class Texture : Object
@@ -215,12 +208,7 @@ namespace UnityEngine
 	}
 	public class Shader : Object
 	{
-		public bool isSupported = true;
 		public static Shader Find(string n) { return new Shader { name = n }; }
-	}
-	public struct Matrix4x4
-	{
-		public float m00, m01, m10, m11;
 	}
 	public class Material : Object
 	{
@@ -230,15 +218,12 @@ namespace UnityEngine
 		public Material(Shader shader) { this.shader = shader; name = shader ? shader.name : "material"; }
 		public void SetFloat(string n, float v) { values[n] = v; }
 		public void SetVector(string n, Vector4 v) { values[n] = v; }
-		public void SetMatrix(string n, Matrix4x4 v) { values[n] = v; }
-		public void SetTexture(string n, Texture t) { values[n] = t; }
 	}
 	public struct Vector4
 	{
 		public float x, y, z, w;
 		public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 	}
-	public enum HideFlags { None = 0, HideAndDontSave = 61, DontSave = 52 }
 
 	public static class Graphics
 	{

@@ -35,8 +35,6 @@ namespace UnityEngine
 
 		/// <summary>Scenes in build order: the host registers each with the code that builds its objects.</summary>
 		public static void AddScene(string name, Action build) { scenes.Add(new KeyValuePair<string, Action>(name, build)); }
-		public static int SceneCount { get { return scenes.Count; } }
-		public static string SceneName(int index) { return scenes[index].Key; }
 		public static int SceneIndex(string name) { return scenes.FindIndex(s => s.Key == name); }
 
 		/// <summary>Builds an object that is an asset (a prefab): it is in no scene and runs no life cycle.</summary>
@@ -254,7 +252,7 @@ namespace UnityEngine
 			{
 				Component copy = (Component)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, null);
 				MonoBehaviour m = copy as MonoBehaviour;
-				if (m != null) { m.awoken = m.started = m.onEnabled = false; m.routines = new List<Routine>(); }
+				if (m != null) { m.awoken = m.started = m.onEnabled = false; }
 				g.Attach(copy);
 				map[c] = copy;
 			}
@@ -289,7 +287,6 @@ namespace UnityEngine
 		{
 			Routine r = new Routine { owner = owner };
 			r.stack.Push(e);
-			owner.routines.Add(r);
 			routines.Add(r);
 			Step(r);
 			return new RoutineHandle { routine = r };
@@ -321,9 +318,7 @@ namespace UnityEngine
 			r.done = true;
 			routines.Remove(r);
 		}
-		internal static void StopRoutines(MonoBehaviour m) { routines.RemoveAll(r => r.owner == m); m.routines.Clear(); }
 		internal static void ScheduleInvoke(MonoBehaviour m, string method, float t) { invokes.Add(new Pending { owner = m, method = method, at = Time.time + t }); }
-		internal static void CancelInvokes(MonoBehaviour m) { invokes.RemoveAll(p => p.owner == m); }
 
 		// ---- calling scripts' messages ----
 		internal static MethodInfo FindMethod(Type type, string name)

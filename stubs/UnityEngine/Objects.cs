@@ -115,7 +115,6 @@ namespace UnityEngine
 		{
 			return Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 		}
-		public bool CompareTag(string t) { return tag == t; }
 	}
 
 	public class Component : Object
@@ -128,7 +127,6 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 	}
 
 	public class Behaviour : Component
@@ -145,7 +143,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started, onEnabled;
-		internal List<Engine.Routine> routines = new List<Engine.Routine>();
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine); }
 		public Coroutine StartCoroutine(string methodName)
@@ -153,9 +150,7 @@ namespace UnityEngine
 			MethodInfo m = Engine.FindMethod(GetType(), methodName);
 			return StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
-		public void StopAllCoroutines() { Engine.StopRoutines(this); }
 		public void Invoke(string methodName, float time) { Engine.ScheduleInvoke(this, methodName, time); }
-		public void CancelInvoke() { Engine.CancelInvokes(this); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -223,13 +218,7 @@ namespace UnityEngine
 		}
 		public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
 		public void LookAt(Transform target) { LookAt(target.position); }
-		public void Translate(Vector3 translation) { position = position + rotation * translation; }
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 	}
 
-	public class RectTransform : Transform
-	{
-		public Vector2 sizeDelta;
-		public Vector2 anchoredPosition;
-	}
+	public class RectTransform : Transform { }
 }

@@ -12,28 +12,21 @@ namespace UnityEngine
 	{
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledTime { get; private set; }
 		public static float timeScale = 1f;
-		public static int frameCount { get; private set; }
 		public const float FrameLength = 1f / 30f;
 		internal static void Advance()
 		{
-			frameCount++;
 			deltaTime = FrameLength * timeScale;
 			time += deltaTime;
-			unscaledTime += FrameLength;
 		}
-		internal static void Reset() { time = deltaTime = unscaledTime = 0; timeScale = 1f; frameCount = 0; }
+		internal static void Reset() { time = deltaTime = 0; timeScale = 1f; }
 	}
 
 	public enum KeyCode { None, F, O, P, R, UpArrow, DownArrow, LeftArrow, RightArrow, Space, Escape }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 	public struct Touch
 	{
 		public Vector2 position;
 		public Vector2 deltaPosition;
-		public TouchPhase phase;
-		public int fingerId;
 	}
 
 	public static class Input
@@ -62,7 +55,6 @@ namespace UnityEngine
 		public static bool GetKey(string name) { return now.Contains(name); }
 		public static bool GetKeyDown(KeyCode key) { return GetKeyDown(key.ToString()); }
 		public static bool GetKeyDown(string name) { return now.Contains(name) && !before.Contains(name); }
-		public static bool GetButton(string name) { return now.Contains(name); }
 		public static bool GetButtonDown(string name) { return GetKeyDown(name); }
 		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
 		public static int touchCount { get { return touches.Count; } }
@@ -130,13 +122,10 @@ namespace UnityEngine
 			string v; float f;
 			return Values.TryGetValue(key, out v) && float.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out f) ? f : defaultValue;
 		}
-		public static string GetString(string key, string defaultValue = "") { string v; return Values.TryGetValue(key, out v) ? v : defaultValue; }
 		public static void SetInt(string key, int value) { Values[key] = value.ToString(); Save(); }
 		public static void SetFloat(string key, float value) { Values[key] = value.ToString("R", System.Globalization.CultureInfo.InvariantCulture); Save(); }
-		public static void SetString(string key, string value) { Values[key] = value; Save(); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteAll() { Values.Clear(); Save(); }
-		public static void Save(bool unused) { Save(); }
 	}
 
 	public class TextAsset : Object

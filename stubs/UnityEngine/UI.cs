@@ -1,36 +1,21 @@
 // Stand-in for Unity's UI package (UnityEngine.UI: Text, Button, Image, Slider): not Unity itself.
 // Nothing is drawn; each holds what it shows, so that the host's `show` and the tests can read it.
-using System;
-using System.Collections.Generic;
-
 namespace UnityEngine.UI
 {
 	public class Text : MonoBehaviour
 	{
 		public string text = "";
-		public Color color = Color.white;
-		public int fontSize = 14;
 	}
 
 	public class Image : MonoBehaviour
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
-		public float fillAmount = 1f;
 	}
 
 	public class Button : MonoBehaviour
 	{
 		public bool interactable = true;
 		public Image image;
-		public ButtonClickedEvent onClick = new ButtonClickedEvent();
-		public class ButtonClickedEvent
-		{
-			readonly List<Action> listeners = new List<Action>();
-			public void AddListener(Action a) { listeners.Add(a); }
-			public void RemoveAllListeners() { listeners.Clear(); }
-			public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
-		}
 	}
 
 	/// <summary>Clamps its value to [minValue, maxValue] as Unity's does.</summary>
@@ -40,6 +25,5 @@ namespace UnityEngine.UI
 		public float minValue { get { return min; } set { min = value; this.value = current; } }
 		public float maxValue { get { return max; } set { max = value; this.value = current; } }
 		public float value { get { return current; } set { current = Mathf.Clamp(value, min, max); } }
-		public float normalizedValue { get { return max == min ? 0 : (current - min) / (max - min); } }
 	}
 }
