@@ -40,7 +40,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[1].gameObject.SetActive(true);
             MyEnemy[1].transform.position = Level1paths[4].transform.position;
-            MyEnemy[1].GetComponent<SWS.splineMove>().SetPath(Level1paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[1].GetComponent<SWS.splineMove>().SetPath(Level1paths[4].GetComponent<SWS.PathManager>());
 
 
         }
@@ -63,7 +63,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[2].gameObject.SetActive(true);
             MyEnemy[2].transform.position = Level2paths[4].transform.position;
-            MyEnemy[2].GetComponent<SWS.splineMove>().SetPath(Level2paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[2].GetComponent<SWS.splineMove>().SetPath(Level2paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -85,7 +85,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[3].gameObject.SetActive(true);
             MyEnemy[3].transform.position = Level3paths[4].transform.position;
-            MyEnemy[3].GetComponent<SWS.splineMove>().SetPath(Level3paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[3].GetComponent<SWS.splineMove>().SetPath(Level3paths[4].GetComponent<SWS.PathManager>());
 
         }
         else if (GameRecord.SelectedLevel == 4)
@@ -107,7 +107,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[4].gameObject.SetActive(true);
             MyEnemy[4].transform.position = Level4paths[4].transform.position;
-            MyEnemy[4].GetComponent<SWS.splineMove>().SetPath(Level4paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[4].GetComponent<SWS.splineMove>().SetPath(Level4paths[4].GetComponent<SWS.PathManager>());
 
 
         }
@@ -159,7 +159,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[6].gameObject.SetActive(true);
             MyEnemy[6].transform.position = Level6paths[4].transform.position;
-            MyEnemy[6].GetComponent<SWS.splineMove>().SetPath(Level6paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[6].GetComponent<SWS.splineMove>().SetPath(Level6paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -181,7 +181,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[7].gameObject.SetActive(true);
             MyEnemy[7].transform.position = Level7paths[4].transform.position;
-            MyEnemy[7].GetComponent<SWS.splineMove>().SetPath(Level7paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[7].GetComponent<SWS.splineMove>().SetPath(Level7paths[4].GetComponent<SWS.PathManager>());
 
         }
         else if (GameRecord.SelectedLevel == 8)
@@ -203,7 +203,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[8].gameObject.SetActive(true);
             MyEnemy[8].transform.position = Level8paths[4].transform.position;
-            MyEnemy[8].GetComponent<SWS.splineMove>().SetPath(Level8paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[8].GetComponent<SWS.splineMove>().SetPath(Level8paths[4].GetComponent<SWS.PathManager>());
 
 
         }
@@ -224,7 +224,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[9].gameObject.SetActive(true);
             MyEnemy[9].transform.position = Level9paths[4].transform.position;
-            MyEnemy[9].GetComponent<SWS.splineMove>().SetPath(Level9paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[9].GetComponent<SWS.splineMove>().SetPath(Level9paths[4].GetComponent<SWS.PathManager>());
 
         }
         else if (GameRecord.SelectedLevel == 10)
@@ -245,7 +245,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[10].gameObject.SetActive(true);
             MyEnemy[10].transform.position = Level10paths[4].transform.position;
-            MyEnemy[10].GetComponent<SWS.splineMove>().SetPath(Level10paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[10].GetComponent<SWS.splineMove>().SetPath(Level10paths[4].GetComponent<SWS.PathManager>());
 
         }
         else if (GameRecord.SelectedLevel == 11)
@@ -265,7 +265,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[11].gameObject.SetActive(true);
             MyEnemy[11].transform.position = Level11paths[4].transform.position;
-            MyEnemy[11].GetComponent<SWS.splineMove>().SetPath(Level11paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[11].GetComponent<SWS.splineMove>().SetPath(Level11paths[4].GetComponent<SWS.PathManager>());
 
         }
         else if (GameRecord.SelectedLevel == 12)
@@ -287,7 +287,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[12].gameObject.SetActive(true);
             MyEnemy[12].transform.position = Level12paths[4].transform.position;
-            MyEnemy[12].GetComponent<SWS.splineMove>().SetPath(Level12paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[12].GetComponent<SWS.splineMove>().SetPath(Level12paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -341,7 +341,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[14].gameObject.SetActive(true);
             MyEnemy[14].transform.position = Level14paths[4].transform.position;
-            MyEnemy[14].GetComponent<SWS.splineMove>().SetPath(Level14paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[14].GetComponent<SWS.splineMove>().SetPath(Level14paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -365,7 +365,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[15].gameObject.SetActive(true);
             MyEnemy[15].transform.position = Level15paths[4].transform.position;
-            MyEnemy[15].GetComponent<SWS.splineMove>().SetPath(Level15paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[15].GetComponent<SWS.splineMove>().SetPath(Level15paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -419,7 +419,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[17].gameObject.SetActive(true);
             MyEnemy[17].transform.position = Level17paths[4].transform.position;
-            MyEnemy[17].GetComponent<SWS.splineMove>().SetPath(Level17paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[17].GetComponent<SWS.splineMove>().SetPath(Level17paths[4].GetComponent<SWS.PathManager>());
 
         }
         else if (GameRecord.SelectedLevel == 18)
@@ -470,7 +470,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[19].gameObject.SetActive(true);
             MyEnemy[19].transform.position = Level19paths[4].transform.position;
-            MyEnemy[19].GetComponent<SWS.splineMove>().SetPath(Level19paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[19].GetComponent<SWS.splineMove>().SetPath(Level19paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -553,7 +553,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[22].gameObject.SetActive(true);
             MyEnemy[22].transform.position = Level22paths[4].transform.position;
-            MyEnemy[22].GetComponent<SWS.splineMove>().SetPath(Level22paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[22].GetComponent<SWS.splineMove>().SetPath(Level22paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -608,7 +608,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[24].gameObject.SetActive(true);
             MyEnemy[24].transform.position = Level24paths[4].transform.position;
-            MyEnemy[24].GetComponent<SWS.splineMove>().SetPath(Level24paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[24].GetComponent<SWS.splineMove>().SetPath(Level24paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -661,7 +661,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[26].gameObject.SetActive(true);
             MyEnemy[26].transform.position = Level26paths[4].transform.position;
-            MyEnemy[26].GetComponent<SWS.splineMove>().SetPath(Level26paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[26].GetComponent<SWS.splineMove>().SetPath(Level26paths[4].GetComponent<SWS.PathManager>());
         }
 
         else if (GameRecord.SelectedLevel == 27)
@@ -711,7 +711,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[28].gameObject.SetActive(true);
             MyEnemy[28].transform.position = Level28paths[4].transform.position;
-            MyEnemy[28].GetComponent<SWS.splineMove>().SetPath(Level28paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[28].GetComponent<SWS.splineMove>().SetPath(Level28paths[4].GetComponent<SWS.PathManager>());
 
 
 
@@ -763,7 +763,7 @@ public class AudienceController : MonoBehaviour
 
             MyEnemy[30].gameObject.SetActive(true);
             MyEnemy[30].transform.position = Level30paths[4].transform.position;
-            MyEnemy[30].GetComponent<SWS.splineMove>().SetPath(Level30paths[temp].GetComponent<SWS.PathManager>());
+            MyEnemy[30].GetComponent<SWS.splineMove>().SetPath(Level30paths[4].GetComponent<SWS.PathManager>());
         }
     }
 

@@ -99,7 +99,7 @@ public class BulletLauncher : MonoBehaviour {
 		
 		}
 	
-		if(GameRecord.isMissionSuccessfull==true)
+		if(GameRecord.isMissionSuccessfull==true && !MissionSuccesfulPOpup.gameObject.activeSelf)
 		{
 
 			GoogleAnalyticsV4 googleAnalytics = Object.FindObjectOfType<GoogleAnalyticsV4> ();
@@ -189,7 +189,7 @@ public class BulletLauncher : MonoBehaviour {
             if (Physics.Raycast(ray, out hit))
             {
 
-                   Debug.DrawRay(_mainCam.transform.position, hit.point, Color.green);
+                   Debug.DrawRay(_mainCam.transform.position, hit.point - _mainCam.transform.position, Color.green);
 
 					if (hit.collider.tag == "sphere") {
 
@@ -306,9 +306,8 @@ public class BulletLauncher : MonoBehaviour {
 
 					GameObject Characteranim;
 
-					// This takes the first object tagged "cube", which may differ from the one
-					// hit, and freezes its path movement and animation.
-					Characteranim = GameObject.FindGameObjectWithTag ("cube");
+					// The character hit stops on its path and in its animation.
+					Characteranim = hit.collider.gameObject;
 					Characteranim.gameObject.GetComponent<SWS.splineMove>().Pause(0);
 					Characteranim.gameObject.GetComponent<Animation>().Stop();
 

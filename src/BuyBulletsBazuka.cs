@@ -7,10 +7,10 @@ public class BuyBulletsBazuka : MonoBehaviour
     private SoundManager _refsoundManager;
     private int BulletsNumber = 5;
     private int PackOf3Multiplier = 2;
-    private int PackOf5Multiplier = 2;
-    private int PackOf10Multiplier = 2;
-    private int PackOf15Multiplier = 2;
-    private int PackOf25Multiplier = 2;
+    private int PackOf5Multiplier = 7;
+    private int PackOf10Multiplier = 12;
+    private int PackOf15Multiplier = 17;
+    private int PackOf25Multiplier = 27;
     private int index;
     public Image PopUpBuyItNow;
     public GameObject NotEnoughCoins_Image;

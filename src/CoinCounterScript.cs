@@ -46,7 +46,7 @@ public class CoinCounterScript : MonoBehaviour
     {
         if (GameRecord.isMissionSuccessfull)
         {
-            if (reward >= 0)
+            if (reward > 0)
             {
                 GameRecord.CollectedCoins += 3;
                 CoinCounterText.text = GameRecord.CollectedCoins.ToString();

@@ -107,8 +107,7 @@ public class Follow : MonoBehaviour
                         _referencetobullet.bulletdestroyed();
                     }
 
-                    // Limits blood and the bullet mark to a single spawn, because this arrival
-                    // block can run again on later frames.
+                    // Limits blood and the bullet mark to a single spawn.
                     if (isSmokeParticleInstantiated == false)
                     {
                         //for Blood
@@ -123,6 +122,7 @@ public class Follow : MonoBehaviour
                         isSmokeParticleInstantiated = true;
                     }
                     Destroy(this.gameObject, 8f);
+                    flag1 = false;
                 }
 
             }

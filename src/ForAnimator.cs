@@ -84,7 +84,7 @@ public class ForAnimator : MonoBehaviour
                 size = 1.5f;
             }
 
-            bloodParticle.transform.localScale = new Vector3(1, 1, 1);  
+            bloodParticle.transform.localScale = new Vector3(size, size, size);  
         }
 
     }

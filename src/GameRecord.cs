@@ -228,6 +228,20 @@ public class GameRecord {
 			}
 		}
 
+		public static int weapon5ClipSize
+		{
+			set
+			{
+				if (value >= 1) {
+					PlayerPrefs.SetInt("weapon5ClipSize", value );
+				}
+			}
+			get
+			{				
+				return PlayerPrefs.GetInt ("weapon5ClipSize", 1);
+			}
+		}
+
 	#endregion
 
 

@@ -1867,12 +1867,20 @@ public class GunsManager : MonoBehaviour
 
     public void CrossButton_NotEnoughCoinsPopUp()
     {
+        num = 0;
         NotEnoughtCoinsPopUp.gameObject.SetActive(false);
     }
 
     public void NoUpgradeButtonFunc()
     {
         num = 0;
+        DamageClicked_flag = false;
+        RangeClicked_flag = false;
+        ReloadClicked_flag = false;
+        ZoomClicked_flag = false;
+        StabilityClicked_flag = false;
+        ClipSizeClicked_flag = false;
+        ClipSizeflag = false;
         UpgradePopUp.gameObject.SetActive(false);
         UpdateMySlidersOnAwake(StoreRecord.WeaponClicked);
     }
@@ -1976,7 +1984,7 @@ public class GunsManager : MonoBehaviour
             StoreRecord.UpBody_5 = BackSliders[6].value;
             if (ClipSizeflag)
             {
-                GameRecord.weapon4ClipSize++;
+                GameRecord.weapon5ClipSize++;
                 ClipSizeflag = false;
             }
         }

@@ -36,6 +36,7 @@ public class LevelSelection02 : MonoBehaviour {
 	{
 		_refsoundManager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
 		_referencetosettingmenu = FindObjectOfType<SettingMenu>();
+		GameRecord.SelectedLevel = indexNo;
 
 		levelcontainer loadLevel = levelcontainer.Load(path);
 
@@ -575,6 +576,207 @@ public class LevelSelection02 : MonoBehaviour {
 							CautionImage[6].gameObject.SetActive(false);
 						}
 					}
+					else if(StoreRecord.EquipedGun == 3)
+					{
+						if(StoreRecord.Damage_3 < a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(false);
+							CautionImage[1].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Damage_3 >= a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(true);
+							CautionImage[1].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Range_3 < a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(false);
+							CautionImage[2].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Range_3 >= a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(true);
+							CautionImage[2].gameObject.SetActive(false);
+						}
+						if(StoreRecord.Body_3 < a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(false);
+							CautionImage[3].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Body_3 >= a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(true);
+							CautionImage[3].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Zoom_3 < a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(false);
+							CautionImage[4].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Zoom_3 >= a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(true);
+							CautionImage[4].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Clipsize_3 < a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(false);
+							CautionImage[5].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Clipsize_3 >= a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(true);
+							CautionImage[5].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Reload_3 < a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(false);
+							CautionImage[6].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Reload_3 >= a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(true);
+							CautionImage[6].gameObject.SetActive(false);
+						}
+					}
+					else if(StoreRecord.EquipedGun == 4)
+					{
+						if(StoreRecord.Damage_4 < a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(false);
+							CautionImage[1].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Damage_4 >= a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(true);
+							CautionImage[1].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Range_4 < a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(false);
+							CautionImage[2].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Range_4 >= a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(true);
+							CautionImage[2].gameObject.SetActive(false);
+						}
+						if(StoreRecord.Body_4 < a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(false);
+							CautionImage[3].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Body_4 >= a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(true);
+							CautionImage[3].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Zoom_4 < a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(false);
+							CautionImage[4].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Zoom_4 >= a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(true);
+							CautionImage[4].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Clipsize_4 < a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(false);
+							CautionImage[5].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Clipsize_4 >= a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(true);
+							CautionImage[5].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Reload_4 < a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(false);
+							CautionImage[6].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Reload_4 >= a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(true);
+							CautionImage[6].gameObject.SetActive(false);
+						}
+					}
+					else if(StoreRecord.EquipedGun == 5)
+					{
+						if(StoreRecord.Damage_5 < a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(false);
+							CautionImage[1].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Damage_5 >= a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(true);
+							CautionImage[1].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Range_5 < a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(false);
+							CautionImage[2].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Range_5 >= a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(true);
+							CautionImage[2].gameObject.SetActive(false);
+						}
+						if(StoreRecord.Body_5 < a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(false);
+							CautionImage[3].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Body_5 >= a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(true);
+							CautionImage[3].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Zoom_5 < a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(false);
+							CautionImage[4].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Zoom_5 >= a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(true);
+							CautionImage[4].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Clipsize_5 < a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(false);
+							CautionImage[5].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Clipsize_5 >= a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(true);
+							CautionImage[5].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Reload_5 < a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(false);
+							CautionImage[6].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Reload_5 >= a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(true);
+							CautionImage[6].gameObject.SetActive(false);
+						}
+					}
 					else
 					{
 						Debug.Log("Above if is not working");
@@ -750,6 +952,207 @@ public class LevelSelection02 : MonoBehaviour {
 							CautionImage[6].gameObject.SetActive(false);
 						}
 					}
+					else if(StoreRecord.EquipedGun == 3)
+					{
+						if(StoreRecord.Damage_3 < a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(false);
+							CautionImage[1].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Damage_3 >= a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(true);
+							CautionImage[1].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Range_3 < a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(false);
+							CautionImage[2].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Range_3 >= a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(true);
+							CautionImage[2].gameObject.SetActive(false);
+						}
+						if(StoreRecord.Body_3 < a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(false);
+							CautionImage[3].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Body_3 >= a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(true);
+							CautionImage[3].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Zoom_3 < a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(false);
+							CautionImage[4].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Zoom_3 >= a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(true);
+							CautionImage[4].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Clipsize_3 < a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(false);
+							CautionImage[5].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Clipsize_3 >= a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(true);
+							CautionImage[5].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Reload_3 < a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(false);
+							CautionImage[6].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Reload_3 >= a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(true);
+							CautionImage[6].gameObject.SetActive(false);
+						}
+					}
+					else if(StoreRecord.EquipedGun == 4)
+					{
+						if(StoreRecord.Damage_4 < a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(false);
+							CautionImage[1].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Damage_4 >= a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(true);
+							CautionImage[1].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Range_4 < a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(false);
+							CautionImage[2].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Range_4 >= a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(true);
+							CautionImage[2].gameObject.SetActive(false);
+						}
+						if(StoreRecord.Body_4 < a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(false);
+							CautionImage[3].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Body_4 >= a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(true);
+							CautionImage[3].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Zoom_4 < a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(false);
+							CautionImage[4].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Zoom_4 >= a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(true);
+							CautionImage[4].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Clipsize_4 < a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(false);
+							CautionImage[5].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Clipsize_4 >= a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(true);
+							CautionImage[5].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Reload_4 < a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(false);
+							CautionImage[6].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Reload_4 >= a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(true);
+							CautionImage[6].gameObject.SetActive(false);
+						}
+					}
+					else if(StoreRecord.EquipedGun == 5)
+					{
+						if(StoreRecord.Damage_5 < a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(false);
+							CautionImage[1].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Damage_5 >= a.Damage)
+						{
+							GreenTickImage[1].gameObject.SetActive(true);
+							CautionImage[1].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Range_5 < a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(false);
+							CautionImage[2].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Range_5 >= a.range)
+						{
+							GreenTickImage[2].gameObject.SetActive(true);
+							CautionImage[2].gameObject.SetActive(false);
+						}
+						if(StoreRecord.Body_5 < a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(false);
+							CautionImage[3].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Body_5 >= a.stability)
+						{
+							GreenTickImage[3].gameObject.SetActive(true);
+							CautionImage[3].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Zoom_5 < a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(false);
+							CautionImage[4].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Zoom_5 >= a.zoom)
+						{
+							GreenTickImage[4].gameObject.SetActive(true);
+							CautionImage[4].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Clipsize_5 < a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(false);
+							CautionImage[5].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Clipsize_5 >= a.clipSize)
+						{
+							GreenTickImage[5].gameObject.SetActive(true);
+							CautionImage[5].gameObject.SetActive(false);
+						}
+
+						if(StoreRecord.Reload_5 < a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(false);
+							CautionImage[6].gameObject.SetActive(true);
+						}
+						else if(StoreRecord.Reload_5 >= a.reLoad)
+						{
+							GreenTickImage[6].gameObject.SetActive(true);
+							CautionImage[6].gameObject.SetActive(false);
+						}
+					}
 				}
 			
 			}
@@ -780,7 +1183,7 @@ public class LevelSelection02 : MonoBehaviour {
 			Application.LoadLevel("city shooting final");
 		}
 
-		if(indexNo <= GameRecord.OpenedLevel && flagForForward == true)
+		else if(indexNo <= GameRecord.OpenedLevel && flagForForward == true)
 		{
 			GameRecord.SelectedLevel = indexNo;
 			Debug.Log ("Level " + (indexNo % 10) + " of mission " + GameRecord.SelectedMission + " is loaded");
@@ -793,7 +1196,7 @@ public class LevelSelection02 : MonoBehaviour {
 			Application.LoadLevel("city shooting final");
 		}
 
-		if(indexNo <= GameRecord.OpenedLevel && flagForBackward == true)
+		else if(indexNo <= GameRecord.OpenedLevel && flagForBackward == true)
 		{
 			GameRecord.SelectedLevel = indexNo;
 			Debug.Log ("Level " + (indexNo % 10) + " of mission " + GameRecord.SelectedMission +" is loaded");

@@ -816,7 +816,7 @@ public class LevelSelection03 : MonoBehaviour {
 			_refsoundManager.reloadstart();
 			Application.LoadLevel("city shooting final");
 		}
-		if(indexNo + 10 <= GameRecord.OpenedLevel && flagForForward) {
+		else if(indexNo + 10 <= GameRecord.OpenedLevel && flagForForward) {
 			GameRecord.SelectedLevel = indexNo + 10;
 			Debug.Log ("Level "+indexNo % 10+" of mission "+GameRecord.SelectedMission+ " is loaded");
 			_refsoundManager.Musicbtnoff();
@@ -825,7 +825,7 @@ public class LevelSelection03 : MonoBehaviour {
 			Application.LoadLevel("city shooting final");
 		}
 
-		if(indexNo + 10 <= GameRecord.OpenedLevel && flagForBackward) {
+		else if(indexNo + 10 <= GameRecord.OpenedLevel && flagForBackward) {
 			GameRecord.SelectedLevel= indexNo + 10;
 			if(GameRecord.OpenedLevel ==StoreRecord.WeaponUnLockLevel) {
 				Debug.Log("weapon Unlocked");

@@ -1346,9 +1346,8 @@ public class LevelSelection04 : MonoBehaviour {
 		flagForBackward= true;
 	}
 	/// <summary>
-	/// Starts the shown level or shows the locked popup. The three checks below are separate ifs,
-	/// so more than one can run in the same call; each one that loads sets the same SelectedLevel
-	/// and the same scene name.
+	/// Starts the shown level or shows the locked popup. The checks below form one chain, so one
+	/// call loads the level once or shows the popup.
 	/// </summary>
 	public void StartMissionBtnFunc()
 	{
@@ -1379,7 +1378,7 @@ public class LevelSelection04 : MonoBehaviour {
 		}
 		// A level opens when its record number is at most OpenedLevel and a forward click has
 		// happened. Example: indexNo 3 and OpenedLevel 24 give 23 ≤ 24 and load.
-		if(indexNo+20 <= GameRecord.OpenedLevel && flagForForward==true)
+		else if(indexNo+20 <= GameRecord.OpenedLevel && flagForForward==true)
 		{
 			GameRecord.SelectedLevel =indexNo+20;
 			Debug.Log("Level "+ indexNo%10+ " of mission "+GameRecord.SelectedMission +" is loaded");
@@ -1390,9 +1389,7 @@ public class LevelSelection04 : MonoBehaviour {
 			_refsoundManager.reloadstart();
 			Application.LoadLevel("city shooting final");
 		}
-		// The else-if below is tied only to this if, so the popup depends on the number check
-		// alone and not on the flags.
-		if(indexNo+20<=GameRecord.OpenedLevel && flagForBackward==true)
+		else if(indexNo+20<=GameRecord.OpenedLevel && flagForBackward==true)
 		{
 			GameRecord.SelectedLevel =indexNo+20;
 			Debug.Log("Level "+ indexNo%10+ " of mission "+GameRecord.SelectedMission +" is loaded");
@@ -1407,8 +1404,7 @@ public class LevelSelection04 : MonoBehaviour {
 		{
 			//locked
 			Debug.Log("Level" + indexNo%10 +" is locked");
-			// Shown for any position whose record number is above OpenedLevel, including position
-			// 1 when OpenedLevel is below 21.
+			// Shown for any position after the first whose record number is above OpenedLevel.
 			levelLockedPopUp.gameObject.SetActive(true);
 		}
 		

@@ -52,7 +52,7 @@ public class MainMenuUI : MonoBehaviour {
         Destroy(this.gameObject);
     }
     void Update() {
-        if (Input.GetKeyDown(KeyCode.O)) {
+        if (Application.platform == RuntimePlatform.WindowsEditor && Input.GetKeyDown(KeyCode.O)) {
             Debug.Log("Game Reseted");
             PlayerPrefs.DeleteAll();
         }

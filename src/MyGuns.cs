@@ -213,7 +213,7 @@ public class MyGuns : MonoBehaviour
             ReloadButton.gameObject.SetActive(true);
             ZoomSliderImage.gameObject.SetActive(true);
 
-            if (counter == GameRecord.weapon4ClipSize)
+            if (counter == GameRecord.weapon5ClipSize)
             {
                 _anim.CrossFade("Reload", 0.3f);
                 counter = 0;

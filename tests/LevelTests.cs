@@ -95,11 +95,14 @@ public class LevelTests
 
 	// Job 2
 	[Theory]
-	[InlineData(1, false)]
-	[InlineData(5, true)]
-	public void StartingTheMissionShowsTheHudAndSetsTheCrowdTheEnemyAndTheCarsGoing(int level, bool standing)
+	[InlineData(1, false, 15)]
+	[InlineData(5, true, 15)]
+	[InlineData(2, false, 13)]
+	public void StartingTheMissionShowsTheHudAndSetsTheCrowdTheEnemyAndTheCarsGoing(int level, bool standing, int crowd)
 	{
 		Open(level);
+		AudienceController ac = TestGame.Get<AudienceController>();
+		ac.MyAudience = ac.MyAudience.Take(crowd + 1).ToArray();
 		TestGame.Do("wait 4.5", "click GunController.PopUpMenuCrossButton");
 		Assert.True(!Shown("PopUpCanvas") && Shown("HUD") && Shown("Guns"));
 		Assert.Equal(1, Count("roger that"));
@@ -224,7 +227,8 @@ public class LevelTests
 
 		WaitFor(() => coins.NextButton_MissionSucccesful.interactable, 10);
 		Assert.True(coins.QuitButton_MissionSuccessful.interactable && coins.RetryButton_MissionSuccessful.interactable);
-		Assert.Equal(100 + 3 * (Data(1).reward / 3 + 1), GameRecord.CollectedCoins);
+		Assert.Equal(100 + 3 * ((Data(1).reward + 2) / 3), GameRecord.CollectedCoins);
+		Assert.Equal(1, Hits("LevelStatus"));
 		Assert.Contains("Coins: \"" + GameRecord.CollectedCoins + "\"", TestGame.Do("show"));
 		Assert.Equal(2, GameRecord.OpenedLevel);
 		Assert.False(Shown("WeaponUnlocked"));
@@ -368,18 +372,22 @@ public class LevelTests
 		Assert.Equal((0, 1, 1), (GameRecord.CollectedCoins, GameRecord.OpenedLevel, GameRecord.SelectedLevel));
 	}
 
-	// Rule: the gun's cool-down holds a press until it has passed.
+	// Rule: the gun's cool-down holds a press until it has passed, and the gun reloads after its own clip.
 	[Theory]
 	[InlineData(1, 2.2f)]
 	[InlineData(5, 0.5f)]
 	public void APressDuringTheCoolDownFiresWhenItEnds(int gun, float coolDown)
 	{
-		Open(1, "equipedGun=" + gun);
+		Open(1, "equipedGun=" + gun, "weapon5ClipSize=2");
 		Begin();
+		Animator guns = TestGame.Get<MyGuns>().GetComponent<Animator>();
 		TestGame.Do("key F", "wait " + Say(coolDown - 0.2f), "key F", "wait 0.1");
 		Assert.Equal(1, Shots);
+		Assert.Equal(gun == 1 ? "Reload" : "Fire", guns.state);
 		TestGame.Do("wait 0.2");
 		Assert.Equal(2, Shots);
+		TestGame.Do("wait 1");
+		Assert.Equal("Reload", guns.state);
 	}
 
 	// Rule: on levels 8, 13, 18, 23, 26 and 28 guns 1-4 hit only when Damage_1..4 all exceed the level's figure.
@@ -412,12 +420,13 @@ public class LevelTests
 	[Theory]
 	[InlineData(5, 1, 12, 2)]
 	[InlineData(8, 5, 6, 2)]
-	[InlineData(2, 1, 6, 1)]
+	[InlineData(6, 1, 6, 1)]
 	public void FinishingAnUnlockLevelUnlocksAWeaponWithItsPopUp(int level, int gun, int unlockLevel, int unlocked)
 	{
 		Open(level, "OpenedLevel=" + level, "equipedGun=" + gun);
 		Kill(level);
 		Assert.Equal(level + 1, GameRecord.OpenedLevel);
+		Assert.Equal(3 * ((Data(level).reward + 2) / 3), GameRecord.CollectedCoins);
 		Assert.Equal((unlockLevel, unlocked), (StoreRecord.WeaponUnLockLevel, StoreRecord.UnlockedWeapon));
 		Assert.Equal(unlocked == 2, Shown("WeaponUnlocked"));
 		if (unlocked == 1) return;

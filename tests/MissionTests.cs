@@ -1,5 +1,6 @@
 // Armor, medipacks, the mission menu, the level panels and the level grids,
 // through the example's prefabs and the handlers their buttons call.
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -114,25 +115,29 @@ public class MissionTests
 	}
 
 	[Theory]
-	[InlineData(1, "YellowLevelManager", 6)]
-	[InlineData(2, "OrangeLevelManager", 12)]
-	[InlineData(3, "RedLevelManager", 23)]
-	public void LevelPanelShowsTheLevelAndItsNeedsAndStartsIt(int mission, string panel, int level)
+	[InlineData(1, "YellowLevelManager", 6, 1, 40)]
+	[InlineData(2, "OrangeLevelManager", 11, 1, 40)]
+	[InlineData(3, "RedLevelManager", 23, 1, 40)]
+	[InlineData(1, "YellowLevelManager", 7, 3, 16)]
+	public void LevelPanelShowsTheLevelAndItsNeedsAndStartsIt(int mission, string panel, int level, int gun, int damage)
 	{
-		TestGame.Start("MainMenu", "OpenedLevel=30", "damage_1=40");
+		TestGame.Start("MainMenu", "OpenedLevel=30", "equipedGun=" + gun, "damage_" + gun + "=" + damage, "Range_" + gun + "=16");
 		TestGame.Do("click MainMenuUI.playbutton");
 		TestGame.Do("click MissionMenu02.MissionBtnFnc " + mission);
 		string type = "LevelSelection0" + (mission + 1);
-		for (int i = (mission - 1) * 10 + 1; i < level; i++) TestGame.Do("click " + type + ".forwardArrowBtnFunc");
+		for (int i = (mission - 1) * 10 + 1; i <= level; i++) TestGame.Do("click " + type + ".forwardArrowBtnFunc");
+		TestGame.Do("click " + type + ".BackwardArrowBtnFunc");
 		Level need = levelcontainer.Load("Items").Levels.Find(l => l.name == level);
 		string screen = TestGame.Do("show");
 		Assert.Contains("LevelNumber: \"" + (level - (mission - 1) * 10) + "\"", screen);
 		Assert.Contains("Reward: \"" + need.reward + "\"", screen);
 		Assert.Contains("LevelDescription: \"" + need.description + "\"", screen);
-		Assert.True(Shown(panel, "Damage", "Tick") && !Shown(panel, "Damage", "Caution"));
-		Assert.True(!Shown(panel, "Range", "Tick") && Shown(panel, "Range", "Caution"));
+		Assert.Equal((damage >= need.Damage, damage < need.Damage), (Shown(panel, "Damage", "Tick"), Shown(panel, "Damage", "Caution")));
+		Assert.Equal((16 >= need.range, 16 < need.range), (Shown(panel, "Range", "Tick"), Shown(panel, "Range", "Caution")));
 		Assert.True(Shown(panel, "Completed"));
+		int loads = Debug.messages.Count(m => m.EndsWith(" is loaded"));
 		TestGame.Do("click " + type + ".StartMissionBtnFunc");
+		Assert.Equal(loads + 1, Debug.messages.Count(m => m.EndsWith(" is loaded")));
 		Assert.Equal("city shooting final", Application.loadedLevelName);
 		Assert.Equal(level, GameRecord.SelectedLevel);
 	}

@@ -151,6 +151,9 @@ public class StoreTests
 		Assert.Equal(25f, Bar("Range"));
 		TestGame.Do("click GunsManager.NoUpgradeButtonFunc");
 		Assert.True(Bar("Range") == 15f && GameRecord.CollectedCoins == 700 && !On("UpgradePopUp"));
+		GameRecord.CollectedCoins = 1600;
+		TestGame.Do("click GunsManager.ClipSizeButton", "click GunsManager.YesUpgradeButtonFunc");
+		Assert.Equal((1, 2, 2, 700), (GameRecord.Range_1_counter, GameRecord.ClipSize_1_counter, GameRecord.weapon1ClipSize, GameRecord.CollectedCoins));
 
 		TestGame.Do("click GunsManager.BackfromUpgrademenu");
 		Assert.True(On("Upgrade") && On("PistolTab") && !On("DamageUpgrade"));
@@ -173,13 +176,21 @@ public class StoreTests
 		Assert.False(On(popUp));
 	}
 
+	[Fact]
+	public void GunsUpgradeClipSizeRaisesTheBazookasOwnClip()
+	{
+		Store("CollectedCoins=2000", "UnlockedWeapon=5", "BazukaBought=1");
+		TestGame.Do("click GunsManager.BazukaFunction 5", "click GunsManager.upgradeButtonFunc", "click GunsManager.ClipSizeButton", "click GunsManager.YesUpgradeButtonFunc");
+		Assert.Equal((2, 1, 2), (GameRecord.ClipSize_5_counter, GameRecord.weapon4ClipSize, GameRecord.weapon5ClipSize));
+	}
+
 	[Theory]
-	[InlineData(1, "BuyBulletsPistol", "CrossButton_NotEnoughCoinsPopUp", "PistolBulletsCount", 10)]
-	[InlineData(2, "BuyBulletsSniper", "CrossButton_NotEnoughCoinsPopup", "SniperBulletsCount", 100)]
-	[InlineData(3, "BuyBulletsMiniGun", "CrossButton_NotEnoughCoinsPopUp", "MiniGunBulletsCount", 100)]
-	[InlineData(4, "BuyBulletsAk47", "CrossButton_NotEnoughCoinsPopup", "Ak47BulletsCount", 100)]
-	[InlineData(5, "BuyBulletsBazuka", "CrossButton_NotEnoughCoinsPopUp", "BazukaBulletsCount", 10)]
-	public void BulletPacksConfirmAddTheBulletsAndPageThrough(int weapon, string page, string cross, string count, int added)
+	[InlineData(1, "BuyBulletsPistol", "CrossButton_NotEnoughCoinsPopUp", "PistolBulletsCount", 10, 35)]
+	[InlineData(2, "BuyBulletsSniper", "CrossButton_NotEnoughCoinsPopup", "SniperBulletsCount", 100, 175)]
+	[InlineData(3, "BuyBulletsMiniGun", "CrossButton_NotEnoughCoinsPopUp", "MiniGunBulletsCount", 100, 175)]
+	[InlineData(4, "BuyBulletsAk47", "CrossButton_NotEnoughCoinsPopup", "Ak47BulletsCount", 100, 175)]
+	[InlineData(5, "BuyBulletsBazuka", "CrossButton_NotEnoughCoinsPopUp", "BazukaBulletsCount", 10, 35)]
+	public void BulletPacksConfirmAddTheBulletsAndPageThrough(int weapon, string page, string cross, string count, int added, int packOf5)
 	{
 		Store("CollectedCoins=9000", "WeaponClicked=" + weapon);
 		TestGame.Do("click GunsManager.BuybulletsFunc", "click " + page + ".PackOf3BuyButton");
@@ -190,6 +201,9 @@ public class StoreTests
 		Assert.True(On("NotEnoughCoinsPopUp") && !On("BuyItNowPopUp"));
 		TestGame.Do("click " + page + "." + cross, "click " + page + ".PackOf1BuyButton", "click " + page + ".NoButton");
 		Assert.True(!On("NotEnoughCoinsPopUp") && !On("BuyItNowPopUp") && GameRecord.CollectedCoins == 3500);
+		GameRecord.CollectedCoins = 9500;
+		TestGame.Do("click " + page + ".PackOf5BuyButton", "click " + page + ".YesButton");
+		Assert.True(GameRecord.CollectedCoins == 0 && PlayerPrefs.GetInt(count) == 1 + added + packOf5);
 
 		Assert.True(On("PackOf1") && !On("PackOf25") && !TestGame.Get<Button>("Backward").interactable);
 		TestGame.Do("click " + page + ".ForwardArrowButtonFunct");
