@@ -578,204 +578,15 @@ public class LevelSelection02 : MonoBehaviour {
 					}
 					else if(StoreRecord.EquipedGun == 3)
 					{
-						if(StoreRecord.Damage_3 < a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(false);
-							CautionImage[1].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Damage_3 >= a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(true);
-							CautionImage[1].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Range_3 < a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(false);
-							CautionImage[2].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Range_3 >= a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(true);
-							CautionImage[2].gameObject.SetActive(false);
-						}
-						if(StoreRecord.Body_3 < a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(false);
-							CautionImage[3].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Body_3 >= a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(true);
-							CautionImage[3].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Zoom_3 < a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(false);
-							CautionImage[4].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Zoom_3 >= a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(true);
-							CautionImage[4].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Clipsize_3 < a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(false);
-							CautionImage[5].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Clipsize_3 >= a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(true);
-							CautionImage[5].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Reload_3 < a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(false);
-							CautionImage[6].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Reload_3 >= a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(true);
-							CautionImage[6].gameObject.SetActive(false);
-						}
+						ShowNeeds(a, StoreRecord.Damage_3, StoreRecord.Range_3, StoreRecord.Body_3, StoreRecord.Zoom_3, StoreRecord.Clipsize_3, StoreRecord.Reload_3);
 					}
 					else if(StoreRecord.EquipedGun == 4)
 					{
-						if(StoreRecord.Damage_4 < a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(false);
-							CautionImage[1].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Damage_4 >= a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(true);
-							CautionImage[1].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Range_4 < a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(false);
-							CautionImage[2].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Range_4 >= a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(true);
-							CautionImage[2].gameObject.SetActive(false);
-						}
-						if(StoreRecord.Body_4 < a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(false);
-							CautionImage[3].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Body_4 >= a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(true);
-							CautionImage[3].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Zoom_4 < a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(false);
-							CautionImage[4].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Zoom_4 >= a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(true);
-							CautionImage[4].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Clipsize_4 < a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(false);
-							CautionImage[5].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Clipsize_4 >= a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(true);
-							CautionImage[5].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Reload_4 < a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(false);
-							CautionImage[6].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Reload_4 >= a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(true);
-							CautionImage[6].gameObject.SetActive(false);
-						}
+						ShowNeeds(a, StoreRecord.Damage_4, StoreRecord.Range_4, StoreRecord.Body_4, StoreRecord.Zoom_4, StoreRecord.Clipsize_4, StoreRecord.Reload_4);
 					}
 					else if(StoreRecord.EquipedGun == 5)
 					{
-						if(StoreRecord.Damage_5 < a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(false);
-							CautionImage[1].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Damage_5 >= a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(true);
-							CautionImage[1].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Range_5 < a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(false);
-							CautionImage[2].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Range_5 >= a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(true);
-							CautionImage[2].gameObject.SetActive(false);
-						}
-						if(StoreRecord.Body_5 < a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(false);
-							CautionImage[3].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Body_5 >= a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(true);
-							CautionImage[3].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Zoom_5 < a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(false);
-							CautionImage[4].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Zoom_5 >= a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(true);
-							CautionImage[4].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Clipsize_5 < a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(false);
-							CautionImage[5].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Clipsize_5 >= a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(true);
-							CautionImage[5].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Reload_5 < a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(false);
-							CautionImage[6].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Reload_5 >= a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(true);
-							CautionImage[6].gameObject.SetActive(false);
-						}
+						ShowNeeds(a, StoreRecord.Damage_5, StoreRecord.Range_5, StoreRecord.Body_5, StoreRecord.Zoom_5, StoreRecord.Clipsize_5, StoreRecord.Reload_5);
 					}
 					else
 					{
@@ -954,204 +765,15 @@ public class LevelSelection02 : MonoBehaviour {
 					}
 					else if(StoreRecord.EquipedGun == 3)
 					{
-						if(StoreRecord.Damage_3 < a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(false);
-							CautionImage[1].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Damage_3 >= a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(true);
-							CautionImage[1].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Range_3 < a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(false);
-							CautionImage[2].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Range_3 >= a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(true);
-							CautionImage[2].gameObject.SetActive(false);
-						}
-						if(StoreRecord.Body_3 < a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(false);
-							CautionImage[3].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Body_3 >= a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(true);
-							CautionImage[3].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Zoom_3 < a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(false);
-							CautionImage[4].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Zoom_3 >= a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(true);
-							CautionImage[4].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Clipsize_3 < a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(false);
-							CautionImage[5].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Clipsize_3 >= a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(true);
-							CautionImage[5].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Reload_3 < a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(false);
-							CautionImage[6].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Reload_3 >= a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(true);
-							CautionImage[6].gameObject.SetActive(false);
-						}
+						ShowNeeds(a, StoreRecord.Damage_3, StoreRecord.Range_3, StoreRecord.Body_3, StoreRecord.Zoom_3, StoreRecord.Clipsize_3, StoreRecord.Reload_3);
 					}
 					else if(StoreRecord.EquipedGun == 4)
 					{
-						if(StoreRecord.Damage_4 < a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(false);
-							CautionImage[1].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Damage_4 >= a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(true);
-							CautionImage[1].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Range_4 < a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(false);
-							CautionImage[2].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Range_4 >= a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(true);
-							CautionImage[2].gameObject.SetActive(false);
-						}
-						if(StoreRecord.Body_4 < a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(false);
-							CautionImage[3].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Body_4 >= a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(true);
-							CautionImage[3].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Zoom_4 < a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(false);
-							CautionImage[4].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Zoom_4 >= a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(true);
-							CautionImage[4].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Clipsize_4 < a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(false);
-							CautionImage[5].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Clipsize_4 >= a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(true);
-							CautionImage[5].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Reload_4 < a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(false);
-							CautionImage[6].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Reload_4 >= a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(true);
-							CautionImage[6].gameObject.SetActive(false);
-						}
+						ShowNeeds(a, StoreRecord.Damage_4, StoreRecord.Range_4, StoreRecord.Body_4, StoreRecord.Zoom_4, StoreRecord.Clipsize_4, StoreRecord.Reload_4);
 					}
 					else if(StoreRecord.EquipedGun == 5)
 					{
-						if(StoreRecord.Damage_5 < a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(false);
-							CautionImage[1].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Damage_5 >= a.Damage)
-						{
-							GreenTickImage[1].gameObject.SetActive(true);
-							CautionImage[1].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Range_5 < a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(false);
-							CautionImage[2].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Range_5 >= a.range)
-						{
-							GreenTickImage[2].gameObject.SetActive(true);
-							CautionImage[2].gameObject.SetActive(false);
-						}
-						if(StoreRecord.Body_5 < a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(false);
-							CautionImage[3].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Body_5 >= a.stability)
-						{
-							GreenTickImage[3].gameObject.SetActive(true);
-							CautionImage[3].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Zoom_5 < a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(false);
-							CautionImage[4].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Zoom_5 >= a.zoom)
-						{
-							GreenTickImage[4].gameObject.SetActive(true);
-							CautionImage[4].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Clipsize_5 < a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(false);
-							CautionImage[5].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Clipsize_5 >= a.clipSize)
-						{
-							GreenTickImage[5].gameObject.SetActive(true);
-							CautionImage[5].gameObject.SetActive(false);
-						}
-
-						if(StoreRecord.Reload_5 < a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(false);
-							CautionImage[6].gameObject.SetActive(true);
-						}
-						else if(StoreRecord.Reload_5 >= a.reLoad)
-						{
-							GreenTickImage[6].gameObject.SetActive(true);
-							CautionImage[6].gameObject.SetActive(false);
-						}
+						ShowNeeds(a, StoreRecord.Damage_5, StoreRecord.Range_5, StoreRecord.Body_5, StoreRecord.Zoom_5, StoreRecord.Clipsize_5, StoreRecord.Reload_5);
 					}
 				}
 			
@@ -1215,6 +837,18 @@ public class LevelSelection02 : MonoBehaviour {
 		}
 	}
 
+
+	// The arrows' tick or caution for each of the six stats of guns 3 to 5, as Start sets them.
+	void ShowNeeds(Level a, float damage, float range, float stability, float zoom, float clipSize, float reLoad)
+	{
+		float[] have = { 0, damage, range, stability, zoom, clipSize, reLoad };
+		float[] need = { 0, a.Damage, a.range, a.stability, a.zoom, a.clipSize, a.reLoad };
+		for(int i = 1; i < have.Length; i++)
+		{
+			GreenTickImage[i].gameObject.SetActive(have[i] >= need[i]);
+			CautionImage[i].gameObject.SetActive(have[i] < need[i]);
+		}
+	}
 
 	public void OkButtonLevelLockedPopUp()
 	{
