@@ -256,8 +256,8 @@ public class ArmorPrefab : MonoBehaviour
 	}
 
 	public void Armor1BuyButton(){
-		if (GameRecord.CollectedCoins >= 100) {
-			GameRecord.CollectedCoins -= 100;
+		if (GameRecord.CollectedCoins >= StoreRecord.Armor1Cost) {
+			GameRecord.CollectedCoins -= StoreRecord.Armor1Cost;
 			buyButtonbuler.gameObject.SetActive (false);
 			equipButtonbuler.gameObject.SetActive (true);
 			equipedButtonbuler.interactable = false;
@@ -268,8 +268,8 @@ public class ArmorPrefab : MonoBehaviour
 	}
 
 	public void Armor2BuyButton(){
-		if (GameRecord.CollectedCoins >= 500) {
-			GameRecord.CollectedCoins -= 500;
+		if (GameRecord.CollectedCoins >= StoreRecord.Armor2Cost) {
+			GameRecord.CollectedCoins -= StoreRecord.Armor2Cost;
 			buyButtonSculer.gameObject.SetActive (false);
 			equipButtonSculer.gameObject.SetActive (true);
 			equipedButtonSculer.interactable = false;
@@ -280,8 +280,8 @@ public class ArmorPrefab : MonoBehaviour
 	}
 
 	public void Armor3BuyButton(){
-		if (GameRecord.CollectedCoins >= 1000) {
-			GameRecord.CollectedCoins -= 1000;
+		if (GameRecord.CollectedCoins >= StoreRecord.Armor3Cost) {
+			GameRecord.CollectedCoins -= StoreRecord.Armor3Cost;
 			buyButtonparma.gameObject.SetActive (false);
 			equipButtonparma.gameObject.SetActive (true);
 			equipedButtonparma.interactable = false;
@@ -292,8 +292,8 @@ public class ArmorPrefab : MonoBehaviour
 	}
 
 	public void Armor4BuyButton(){
-		if (GameRecord.CollectedCoins >= 1500) {
-			GameRecord.CollectedCoins -= 1500;
+		if (GameRecord.CollectedCoins >= StoreRecord.Armor4Cost) {
+			GameRecord.CollectedCoins -= StoreRecord.Armor4Cost;
 			buyButtonheater.gameObject.SetActive (false);
 			equipButtonheater.gameObject.SetActive (true);
 			equipedButtonheater.interactable = false;

@@ -55,7 +55,7 @@ public class BuyBulletsAk47 : MonoBehaviour {
 	public void PackOf1BuyButton()
 	{
 		_refsoundManager.PlayBtnSound ();
-		if (GameRecord.CollectedCoins >= 2500)
+		if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost)
 		{
 			PopUpBuyItNow.gameObject.SetActive(true);
 			index = 1;
@@ -69,7 +69,7 @@ public class BuyBulletsAk47 : MonoBehaviour {
 	public void PackOf3BuyButton()
 	{
 		_refsoundManager.PlayBtnSound ();
-		if (GameRecord.CollectedCoins >= 5500)
+		if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
 		{
 			PopUpBuyItNow.gameObject.SetActive(true);
 			index = 2;
@@ -83,7 +83,7 @@ public class BuyBulletsAk47 : MonoBehaviour {
 	public void PackOf5BuyButton()
 	{
 		_refsoundManager.PlayBtnSound ();
-		if (GameRecord.CollectedCoins >= 9500)
+		if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
 		{
 			PopUpBuyItNow.gameObject.SetActive(true);
 			index = 3;
@@ -97,7 +97,7 @@ public class BuyBulletsAk47 : MonoBehaviour {
 	public void PackOf10BuyButton()
 	{
 		_refsoundManager.PlayBtnSound ();
-		if (GameRecord.CollectedCoins >= 11500)
+		if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
 		{
 			PopUpBuyItNow.gameObject.SetActive(true);
 			index = 4;
@@ -111,7 +111,7 @@ public class BuyBulletsAk47 : MonoBehaviour {
 	public void PackOf15BuyButton()
 	{
 		_refsoundManager.PlayBtnSound ();
-		if (GameRecord.CollectedCoins >= 14500)
+		if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
 		{
 			PopUpBuyItNow.gameObject.SetActive(true);
 			index = 5;
@@ -125,7 +125,7 @@ public class BuyBulletsAk47 : MonoBehaviour {
 	public void PackOf25BuyButton()
 	{
 		_refsoundManager.PlayBtnSound ();
-		if (GameRecord.CollectedCoins >= 17000)
+		if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
 		{
 			PopUpBuyItNow.gameObject.SetActive(true);
 			index = 6;
@@ -171,8 +171,8 @@ public class BuyBulletsAk47 : MonoBehaviour {
 		_refsoundManager.PlayBtnSound ();
 		if (index == 1)
 		{
-			if (GameRecord.CollectedCoins >= 2500){
-				GameRecord.CollectedCoins -= 2500;
+			if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost){
+				GameRecord.CollectedCoins -= StoreRecord.Pack1Cost;
 				StoreRecord.Ak47BulletsCount += BulletsNumber;
 			}
 			else
@@ -182,9 +182,9 @@ public class BuyBulletsAk47 : MonoBehaviour {
 		}
 		else if (index == 2)
 		{
-			if (GameRecord.CollectedCoins >= 5500)
+			if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
 			{
-				GameRecord.CollectedCoins -= 5500;
+				GameRecord.CollectedCoins -= StoreRecord.Pack3Cost;
 				StoreRecord.Ak47BulletsCount += BulletsNumber*PackOf3Multiplier;
 			}
 			else
@@ -194,9 +194,9 @@ public class BuyBulletsAk47 : MonoBehaviour {
 		}
 		else if (index == 3)
 		{
-			if (GameRecord.CollectedCoins >= 9500)
+			if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
 			{
-				GameRecord.CollectedCoins -= 9500;
+				GameRecord.CollectedCoins -= StoreRecord.Pack5Cost;
 				StoreRecord.Ak47BulletsCount += BulletsNumber*PackOf5Multiplier;
 			}
 			else
@@ -206,9 +206,9 @@ public class BuyBulletsAk47 : MonoBehaviour {
 		}
 		else if (index == 4)
 		{
-			if (GameRecord.CollectedCoins >= 11500)
+			if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
 			{
-				GameRecord.CollectedCoins -= 11500;
+				GameRecord.CollectedCoins -= StoreRecord.Pack10Cost;
 				StoreRecord.Ak47BulletsCount += BulletsNumber * PackOf10Multiplier;
 			}
 			else
@@ -218,9 +218,9 @@ public class BuyBulletsAk47 : MonoBehaviour {
 		}
 		else if (index == 5)
 		{
-			if (GameRecord.CollectedCoins >= 14500)
+			if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
 			{
-				GameRecord.CollectedCoins -= 14500;
+				GameRecord.CollectedCoins -= StoreRecord.Pack15Cost;
 				StoreRecord.Ak47BulletsCount += BulletsNumber * PackOf15Multiplier;
 			}
 			else
@@ -230,9 +230,9 @@ public class BuyBulletsAk47 : MonoBehaviour {
 		}
 		else if (index == 6)
 		{
-			if (GameRecord.CollectedCoins >= 17000)
+			if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
 			{
-				GameRecord.CollectedCoins -= 17000;
+				GameRecord.CollectedCoins -= StoreRecord.Pack25Cost;
 				StoreRecord.Ak47BulletsCount += BulletsNumber * PackOf25Multiplier;
 			}
 			else

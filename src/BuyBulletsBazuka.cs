@@ -61,7 +61,7 @@ public class BuyBulletsBazuka : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 2500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 1;
@@ -79,7 +79,7 @@ public class BuyBulletsBazuka : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 5500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 2;
@@ -95,7 +95,7 @@ public class BuyBulletsBazuka : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 9500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 3;
@@ -112,7 +112,7 @@ public class BuyBulletsBazuka : MonoBehaviour
         _refsoundManager.PlayBtnSound();
 
 
-        if (GameRecord.CollectedCoins >= 11500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 4;
@@ -128,7 +128,7 @@ public class BuyBulletsBazuka : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 14500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 5;
@@ -144,7 +144,7 @@ public class BuyBulletsBazuka : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 17000)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 6;
@@ -205,9 +205,9 @@ public class BuyBulletsBazuka : MonoBehaviour
         if (index == 1)
         {
             // Pack of 1
-            if (GameRecord.CollectedCoins >= 2500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost)
             {
-                GameRecord.CollectedCoins -= 2500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack1Cost;
                 StoreRecord.BazukaBulletsCount += (BulletsNumber);
             }
             else
@@ -217,9 +217,9 @@ public class BuyBulletsBazuka : MonoBehaviour
         }
         else if (index == 2)
         {
-            if (GameRecord.CollectedCoins >= 5500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
             {
-                GameRecord.CollectedCoins -= 5500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack3Cost;
                 StoreRecord.BazukaBulletsCount += (BulletsNumber * PackOf3Multiplier);
             }
             else
@@ -230,9 +230,9 @@ public class BuyBulletsBazuka : MonoBehaviour
 
         else if (index == 3)
         {
-            if (GameRecord.CollectedCoins >= 9500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
             {
-                GameRecord.CollectedCoins -= 9500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack5Cost;
                 StoreRecord.BazukaBulletsCount += (BulletsNumber * PackOf5Multiplier);
             }
             else
@@ -243,9 +243,9 @@ public class BuyBulletsBazuka : MonoBehaviour
 
         else if (index == 4)
         {
-            if (GameRecord.CollectedCoins >= 11500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
             {
-                GameRecord.CollectedCoins -= 11500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack10Cost;
                 StoreRecord.BazukaBulletsCount += (BulletsNumber * PackOf10Multiplier);
             }
             else
@@ -256,9 +256,9 @@ public class BuyBulletsBazuka : MonoBehaviour
 
         else if (index == 5)
         {
-            if (GameRecord.CollectedCoins >= 14500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
             {
-                GameRecord.CollectedCoins -= 14500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack15Cost;
                 StoreRecord.BazukaBulletsCount += (BulletsNumber * PackOf15Multiplier);
             }
             else
@@ -269,9 +269,9 @@ public class BuyBulletsBazuka : MonoBehaviour
 
         else if (index == 6)
         {
-            if (GameRecord.CollectedCoins >= 17000)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
             {
-                GameRecord.CollectedCoins -= 17000;
+                GameRecord.CollectedCoins -= StoreRecord.Pack25Cost;
                 StoreRecord.BazukaBulletsCount += (BulletsNumber * PackOf25Multiplier);
             }
             else

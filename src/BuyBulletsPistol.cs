@@ -62,7 +62,7 @@ public class BuyBulletsPistol : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 2500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 1;
@@ -80,7 +80,7 @@ public class BuyBulletsPistol : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 5500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 2;
@@ -96,7 +96,7 @@ public class BuyBulletsPistol : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 9500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 3;
@@ -113,7 +113,7 @@ public class BuyBulletsPistol : MonoBehaviour
         _refsoundManager.PlayBtnSound();
 
 
-        if (GameRecord.CollectedCoins >= 11500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 4;
@@ -129,7 +129,7 @@ public class BuyBulletsPistol : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 14500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 5;
@@ -145,7 +145,7 @@ public class BuyBulletsPistol : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 17000)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 6;
@@ -206,9 +206,9 @@ public class BuyBulletsPistol : MonoBehaviour
         if (index == 1)
         {
             // Pack of 1
-            if (GameRecord.CollectedCoins >= 2500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost)
             {
-                GameRecord.CollectedCoins -= 2500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack1Cost;
                 StoreRecord.PistolBulletsCount += (BulletsNumber);
             }
             else
@@ -218,9 +218,9 @@ public class BuyBulletsPistol : MonoBehaviour
         }
         else if (index == 2)
         {
-            if (GameRecord.CollectedCoins >= 5500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
             {
-                GameRecord.CollectedCoins -= 5500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack3Cost;
                 StoreRecord.PistolBulletsCount += (BulletsNumber * PackOf3Multiplier);
             }
             else
@@ -231,9 +231,9 @@ public class BuyBulletsPistol : MonoBehaviour
 
         else if (index == 3)
         {
-            if (GameRecord.CollectedCoins >= 9500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
             {
-                GameRecord.CollectedCoins -= 9500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack5Cost;
                 StoreRecord.PistolBulletsCount += (BulletsNumber * PackOf5Multiplier);
             }
             else
@@ -244,9 +244,9 @@ public class BuyBulletsPistol : MonoBehaviour
 
         else if (index == 4)
         {
-            if (GameRecord.CollectedCoins >= 11500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
             {
-                GameRecord.CollectedCoins -= 11500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack10Cost;
                 StoreRecord.PistolBulletsCount += (BulletsNumber * PackOf10Multiplier);
             }
             else
@@ -257,9 +257,9 @@ public class BuyBulletsPistol : MonoBehaviour
 
         else if (index == 5)
         {
-            if (GameRecord.CollectedCoins >= 14500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
             {
-                GameRecord.CollectedCoins -= 14500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack15Cost;
                 StoreRecord.PistolBulletsCount += (BulletsNumber * PackOf15Multiplier);
             }
             else
@@ -270,9 +270,9 @@ public class BuyBulletsPistol : MonoBehaviour
 
         else if (index == 6)
         {
-            if (GameRecord.CollectedCoins >= 17000)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
             {
-                GameRecord.CollectedCoins -= 17000;
+                GameRecord.CollectedCoins -= StoreRecord.Pack25Cost;
                 StoreRecord.PistolBulletsCount += (BulletsNumber * PackOf25Multiplier);
             }
             else

@@ -63,7 +63,7 @@ public class BuyBulletsSniper : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 2500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 1;
@@ -81,7 +81,7 @@ public class BuyBulletsSniper : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 5500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 2;
@@ -97,7 +97,7 @@ public class BuyBulletsSniper : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 9500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 3;
@@ -114,7 +114,7 @@ public class BuyBulletsSniper : MonoBehaviour
         _refsoundManager.PlayBtnSound();
 
 
-        if (GameRecord.CollectedCoins >= 11500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 4;
@@ -130,7 +130,7 @@ public class BuyBulletsSniper : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 14500)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 5;
@@ -146,7 +146,7 @@ public class BuyBulletsSniper : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins >= 17000)
+        if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
         {
             PopUpBuyItNow.gameObject.SetActive(true);
             index = 6;
@@ -207,9 +207,9 @@ public class BuyBulletsSniper : MonoBehaviour
         if (index == 1)
         {
             // Pack of 1
-            if (GameRecord.CollectedCoins >= 2500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack1Cost)
             {
-                GameRecord.CollectedCoins -= 2500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack1Cost;
                 StoreRecord.SniperBulletsCount += (BulletsNumber);
             }
             else
@@ -219,9 +219,9 @@ public class BuyBulletsSniper : MonoBehaviour
         }
         else if (index == 2)
         {
-            if (GameRecord.CollectedCoins >= 5500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack3Cost)
             {
-                GameRecord.CollectedCoins -= 5500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack3Cost;
                 StoreRecord.SniperBulletsCount += (BulletsNumber * PackOf3Multiplier);
             }
             else
@@ -232,9 +232,9 @@ public class BuyBulletsSniper : MonoBehaviour
 
         else if (index == 3)
         {
-            if (GameRecord.CollectedCoins >= 9500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack5Cost)
             {
-                GameRecord.CollectedCoins -= 9500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack5Cost;
                 StoreRecord.SniperBulletsCount += (BulletsNumber * PackOf5Multiplier);
             }
             else
@@ -245,9 +245,9 @@ public class BuyBulletsSniper : MonoBehaviour
 
         else if (index == 4)
         {
-            if (GameRecord.CollectedCoins >= 11500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack10Cost)
             {
-                GameRecord.CollectedCoins -= 11500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack10Cost;
                 StoreRecord.SniperBulletsCount += (BulletsNumber * PackOf10Multiplier);
             }
             else
@@ -258,9 +258,9 @@ public class BuyBulletsSniper : MonoBehaviour
 
         else if (index == 5)
         {
-            if (GameRecord.CollectedCoins >= 14500)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack15Cost)
             {
-                GameRecord.CollectedCoins -= 14500;
+                GameRecord.CollectedCoins -= StoreRecord.Pack15Cost;
                 StoreRecord.SniperBulletsCount += (BulletsNumber * PackOf15Multiplier);
             }
             else
@@ -271,9 +271,9 @@ public class BuyBulletsSniper : MonoBehaviour
 
         else if (index == 6)
         {
-            if (GameRecord.CollectedCoins >= 17000)
+            if (GameRecord.CollectedCoins >= StoreRecord.Pack25Cost)
             {
-                GameRecord.CollectedCoins -= 17000;
+                GameRecord.CollectedCoins -= StoreRecord.Pack25Cost;
                 StoreRecord.SniperBulletsCount += (BulletsNumber * PackOf25Multiplier);
             }
             else

@@ -91,11 +91,11 @@ public class GunsManager : MonoBehaviour
         BuyButton.gameObject.SetActive(false);
         BackfromUpgrade.gameObject.SetActive(false);
 
-        arrOfCost[1] = 100;
-        arrOfCost[2] = 6000;
-        arrOfCost[3] = 10000;
-        arrOfCost[4] = 13000;
-        arrOfCost[5] = 16000;
+        arrOfCost[1] = StoreRecord.Weapon1Cost;
+        arrOfCost[2] = StoreRecord.Weapon2Cost;
+        arrOfCost[3] = StoreRecord.Weapon3Cost;
+        arrOfCost[4] = StoreRecord.Weapon4Cost;
+        arrOfCost[5] = StoreRecord.Weapon5Cost;
 
         img[1].gameObject.SetActive(false);
         img[2].gameObject.SetActive(false);

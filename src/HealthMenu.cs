@@ -32,10 +32,10 @@ public class HealthMenu : MonoBehaviour {
 	{
 		_refsoundManager.PlayBtnSound();
 
-		if(GameRecord.CollectedCoins >=100)
+		if(GameRecord.CollectedCoins >=StoreRecord.Medipack1Cost)
 		{
 			StoreRecord.CollectedMedipacks++;
-			GameRecord.CollectedCoins -=100;
+			GameRecord.CollectedCoins -=StoreRecord.Medipack1Cost;
 			
 		}
 		
@@ -54,10 +54,10 @@ public class HealthMenu : MonoBehaviour {
 	{
 		_refsoundManager.PlayBtnSound();
 		
-		if(GameRecord.CollectedCoins >=500)
+		if(GameRecord.CollectedCoins >=StoreRecord.Medipack2Cost)
 		{
 			StoreRecord.CollectedMedipacks +=2;
-			GameRecord.CollectedCoins -=500;
+			GameRecord.CollectedCoins -=StoreRecord.Medipack2Cost;
 			
 		}
 		
@@ -73,10 +73,10 @@ public class HealthMenu : MonoBehaviour {
 	{
 		_refsoundManager.PlayBtnSound();
 		
-		if(GameRecord.CollectedCoins >=1000)
+		if(GameRecord.CollectedCoins >=StoreRecord.Medipack3Cost)
 		{
 			StoreRecord.CollectedMedipacks +=3;
-			GameRecord.CollectedCoins -=1000;
+			GameRecord.CollectedCoins -=StoreRecord.Medipack3Cost;
 			
 		}
 		
@@ -92,10 +92,10 @@ public class HealthMenu : MonoBehaviour {
 	{
 		_refsoundManager.PlayBtnSound();
 		
-		if(GameRecord.CollectedCoins >=1500)
+		if(GameRecord.CollectedCoins >=StoreRecord.Medipack4Cost)
 		{
 			StoreRecord.CollectedMedipacks +=4;
-			GameRecord.CollectedCoins -=1500;
+			GameRecord.CollectedCoins -=StoreRecord.Medipack4Cost;
 			
 		}
 		
