@@ -45,7 +45,7 @@ public class PathInputDemo : MonoBehaviour {
 		float step = speedMultiplier / 100;
 		// maxPos is also used below to set Speed to 0 when progress sits at either end, so the
 		// walk animation stops even while a key is held.
-		float maxPos = (float)move.tween.Duration(true);
+		float maxPos = move.tween.Duration(true);
 		
 		//go forward on path
 		if (Input.GetKey("right")){

@@ -30,7 +30,7 @@ namespace SWS {
             while (true)
             {
                 //derived from Mathf.Deg2rad
-                float rot = (transform.eulerAngles.y + modRotation) * 0.0174532924f;
+                float rot = (transform.eulerAngles.y + modRotation) * Mathf.Deg2Rad;
 
                 //rotation property in Particle system renders wrong rotation, so use startRotation
                 pSys.startRotation = rot;
