@@ -1,4 +1,4 @@
-// The jobs of the level "city shooting final" (one test a job), then the rules they rest on
+// What a player does in the level "city shooting final" (a test each), then the rules it rests on
 // (cool-down by gun, damage needs, the once-only end of the clock, the weapon unlock levels),
 // through the example's level scene and the handlers its buttons and keys call.
 using System;
@@ -63,7 +63,6 @@ public class LevelTests
 		Assert.True(Shown("MissionFailedPopUp"));
 	}
 
-	// Job 1
 	[Theory]
 	[InlineData(3, true)]
 	[InlineData(4, false)]
@@ -93,7 +92,6 @@ public class LevelTests
 		Assert.Contains("Clock: \"" + Mathf.Floor(left / 60).ToString("00") + " : " + Mathf.Floor(left % 60).ToString("00") + "\"", TestGame.Do("show"));
 	}
 
-	// Job 2
 	[Theory]
 	[InlineData(1, false, 15)]
 	[InlineData(5, true, 15)]
@@ -122,7 +120,6 @@ public class LevelTests
 		Assert.True(car.transform.position.x > c0.x + 3);
 	}
 
-	// Job 3
 	[Fact]
 	public void MouseTurnsTheViewWithinTheLimitsOnlyWhileTheTriggerIsHeld()
 	{
@@ -142,7 +139,6 @@ public class LevelTests
 		Assert.Equal(0f, Mathf.DeltaAngle(0, view.eulerAngles.x), 1);
 	}
 
-	// Job 4
 	[Fact]
 	public void ZoomShowsTheScopeReloadLeavesItAndSwitchStepsThroughTheGuns()
 	{
@@ -168,7 +164,6 @@ public class LevelTests
 		Assert.Equal(1, GameRecord.SelectedGun);
 	}
 
-	// Job 5
 	[Fact]
 	public void FiringScreamsOnceIn15SecondsSendsTheCrowdRunningAndPlaysTheGun()
 	{
@@ -196,7 +191,6 @@ public class LevelTests
 		Assert.Equal(2, Count("screaming"));
 	}
 
-	// Job 6
 	[Fact]
 	public void HittingTheEnemyPlaysTheKillThenTheSuccessPopUpCountsTheReward()
 	{
@@ -234,7 +228,6 @@ public class LevelTests
 		Assert.False(Shown("WeaponUnlocked"));
 	}
 
-	// Job 7
 	[Fact]
 	public void ShootingAnOnlookerCostsXpAndShootingAWalkerFailsTheMission()
 	{
@@ -259,7 +252,7 @@ public class LevelTests
 		Assert.Equal(15, GameRecord.CalculatedXp);
 	}
 
-	// Job 8 and the rule: the clock ends the mission once only.
+	// The clock ends the mission once only.
 	[Fact]
 	public void TimeUpOpensTheFailedPopUpOnce()
 	{
@@ -277,7 +270,6 @@ public class LevelTests
 		Assert.Equal((1, 1, 1), (Hits("LevelStatus"), Hits("levelFailed"), GameOvers()));
 	}
 
-	// Job 9
 	[Fact]
 	public void PauseStopsTheCrowdTheEnemyTheCarsAndTheClockAndResumeSetsThemGoing()
 	{
@@ -300,7 +292,7 @@ public class LevelTests
 		Assert.Equal("walk", Find("innocent1").GetComponent<Animation>().playing);
 	}
 
-	// Job 9: the pause pop-up's own buttons.
+	// The pause pop-up's own buttons.
 	[Fact]
 	public void PausePopUpResumeHidesItRetryReloadsTheLevelAndQuitGoesToTheMenu()
 	{
@@ -322,7 +314,7 @@ public class LevelTests
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
-	// Job 10: Next, after a kill.
+	// Next, after a kill.
 	[Theory]
 	[InlineData("CommanButtons.Btn_Next", 1)]
 	[InlineData("BulletLauncher.NextButtonMissionSuccessFulPopUp", 0)]
@@ -336,7 +328,7 @@ public class LevelTests
 		Assert.Equal(new Vector3(2000, 0, 0), TestGame.Get<GunController>().transform.position);
 	}
 
-	// Job 10: Replay, Retry and the Quit buttons.
+	// Replay, Retry and the Quit buttons.
 	[Theory]
 	[InlineData("CommanButtons.Btn_Replay", "city shooting final")]
 	[InlineData("BulletLauncher.RetryLevelMissionFailedPopUP", "city shooting final")]
@@ -360,7 +352,6 @@ public class LevelTests
 		Assert.Equal(1f, Time.timeScale);
 	}
 
-	// Job 11
 	[Fact]
 	public void KeyPResetsProgressOnceTheMissionRuns()
 	{
