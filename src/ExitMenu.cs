@@ -15,10 +15,10 @@ public class ExitMenu : MonoBehaviour {
 	{
 		_refsoundManager.PlayBtnSound();
 
-		GameObject canvas = Instantiate (Resources.Load ("MainMenu"), new Vector3 (0, 0, 0), Quaternion.Euler(0f,0f,0f)) as GameObject;
-		canvas.transform.parent = GameObject.Find ("Canvas").transform;
-		canvas.GetComponent<RectTransform> ().localPosition = new Vector3(1,1,1);
-		canvas.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
+		GameObject mainMenu = Instantiate (Resources.Load ("MainMenu"), new Vector3 (0, 0, 0), Quaternion.Euler(0f,0f,0f)) as GameObject;
+		mainMenu.transform.parent = GameObject.Find ("Canvas").transform;
+		mainMenu.GetComponent<RectTransform> ().localPosition = new Vector3(1,1,1);
+		mainMenu.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
 		Destroy (this.gameObject);
 	}
 	public void YesButton()

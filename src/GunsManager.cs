@@ -557,51 +557,51 @@ public class GunsManager : MonoBehaviour
         if (StoreRecord.WeaponClicked == 1)
         {
             _refsoundManager.PlayBtnSound();
-            GameObject backButton = Instantiate(Resources.Load("BuyBulletsPistol"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
+            GameObject menu = Instantiate(Resources.Load("BuyBulletsPistol"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
 
-            backButton.transform.parent = GameObject.Find("Canvas").transform;
-            backButton.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
-            backButton.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.transform.parent = GameObject.Find("Canvas").transform;
+            menu.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
 
             Destroy(this.gameObject);
         }else if (StoreRecord.WeaponClicked == 2)
         {
             _refsoundManager.PlayBtnSound();
-            GameObject backButton = Instantiate(Resources.Load("BuyBulletsSniper"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
+            GameObject menu = Instantiate(Resources.Load("BuyBulletsSniper"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
 
-            backButton.transform.parent = GameObject.Find("Canvas").transform;
-            backButton.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
-            backButton.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.transform.parent = GameObject.Find("Canvas").transform;
+            menu.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
 
             Destroy(this.gameObject);
         }else if (StoreRecord.WeaponClicked == 3)
         {
             _refsoundManager.PlayBtnSound();
-            GameObject backButton = Instantiate(Resources.Load("BuyBulletsMiniGun"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
+            GameObject menu = Instantiate(Resources.Load("BuyBulletsMiniGun"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
 
-            backButton.transform.parent = GameObject.Find("Canvas").transform;
-            backButton.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
-            backButton.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.transform.parent = GameObject.Find("Canvas").transform;
+            menu.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
 
             Destroy(this.gameObject);
         }else if (StoreRecord.WeaponClicked == 4)
         {
             _refsoundManager.PlayBtnSound();
-            GameObject backButton = Instantiate(Resources.Load("BuyBulletsAk47"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
+            GameObject menu = Instantiate(Resources.Load("BuyBulletsAk47"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
 
-            backButton.transform.parent = GameObject.Find("Canvas").transform;
-            backButton.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
-            backButton.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.transform.parent = GameObject.Find("Canvas").transform;
+            menu.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
 
             Destroy(this.gameObject);
         }else if (StoreRecord.WeaponClicked == 5)
         {
             _refsoundManager.PlayBtnSound();
-            GameObject backButton = Instantiate(Resources.Load("BuyBulletsBazuka"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
+            GameObject menu = Instantiate(Resources.Load("BuyBulletsBazuka"), new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f)) as GameObject;
 
-            backButton.transform.parent = GameObject.Find("Canvas").transform;
-            backButton.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
-            backButton.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.transform.parent = GameObject.Find("Canvas").transform;
+            menu.GetComponent<RectTransform>().localPosition = new Vector3(1.0f, 1.0f, 1.0f);
+            menu.GetComponent<RectTransform>().localScale = new Vector3(1.0f, 1.0f, 1.0f);
 
             Destroy(this.gameObject);
         }

@@ -8,10 +8,10 @@ public class LevelManager : MonoBehaviour
 	
 	public void Start()
 	{
-		GameObject canvas = Instantiate (Resources.Load ("MainMenu"), new Vector3 (0, 0, 0), Quaternion.Euler(0f,0f,0f)) as GameObject;
-		canvas.transform.parent = GameObject.Find ("Canvas").transform;
-		canvas.GetComponent<RectTransform> ().localPosition = new Vector3(1,1,1);
-		canvas.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
+		GameObject mainMenu = Instantiate (Resources.Load ("MainMenu"), new Vector3 (0, 0, 0), Quaternion.Euler(0f,0f,0f)) as GameObject;
+		mainMenu.transform.parent = GameObject.Find ("Canvas").transform;
+		mainMenu.GetComponent<RectTransform> ().localPosition = new Vector3(1,1,1);
+		mainMenu.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
 	}
 
 }

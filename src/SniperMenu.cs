@@ -43,47 +43,47 @@ public class SniperMenu : MonoBehaviour {
 	}
 	public void PistolButton(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("9mmMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("9mmMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 	public void SniperButton(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("SniperMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("SniperMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 	public void MiniGunButton(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("MiniGunMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("MiniGunMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 	public void Ak47Button(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("Ak47Menu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("Ak47Menu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 	public void BazukaButton(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("BazukaMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("BazukaMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 	public void BuyButtonFunc(){
@@ -106,11 +106,11 @@ public class SniperMenu : MonoBehaviour {
 	}
 	public void BackButton(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("StoreMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("StoreMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 	public void EquipButtonFunc(){
@@ -122,20 +122,20 @@ public class SniperMenu : MonoBehaviour {
 	}
 	public void UpgradeButton(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("UpgradeSniperMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("UpgradeSniperMenu"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 	public void BuyBulletsFunction(){
 		_refsoundManager.PlayBtnSound ();
-		GameObject back;
-		back=MonoBehaviour.Instantiate(Resources.Load("BuyBulletsSniper"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
-		back.transform.parent = GameObject.Find("Canvas").transform;
-		back.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
-		back.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+		GameObject menu;
+		menu=MonoBehaviour.Instantiate(Resources.Load("BuyBulletsSniper"),new Vector3(0,0,0),Quaternion.Euler (0,0,0)) as GameObject;
+		menu.transform.parent = GameObject.Find("Canvas").transform;
+		menu.GetComponent<RectTransform>().localPosition=new Vector3(1f,1f,1f);
+		menu.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
 		Destroy (gameObject);
 	}
 }

@@ -50,12 +50,12 @@ public class UpgradeMissionMenu : MonoBehaviour {
 		Debug.Log ("Small icon is being called");
 		// The GunsManager call runs before the Guns prefab is created.
 		_refGunsManager.InvokingCallFromLevelSelection02Func ();
-		GameObject RefMainMenu=Instantiate(Resources.Load("Guns")
+		GameObject RefGunsMenu=Instantiate(Resources.Load("Guns")
 		                   ,new Vector3(0.0f,0.0f,0.0f)
 		                                  ,Quaternion.Euler(0.0f,0.0f,0.0f)) as GameObject;
-		RefMainMenu.transform.parent = GameObject.Find ("Canvas").transform;
-		RefMainMenu.GetComponent<RectTransform> ().localPosition = new Vector3 (1, 1, 1);
-		RefMainMenu.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
+		RefGunsMenu.transform.parent = GameObject.Find ("Canvas").transform;
+		RefGunsMenu.GetComponent<RectTransform> ().localPosition = new Vector3 (1, 1, 1);
+		RefGunsMenu.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
 		Destroy (this.gameObject);
 	}
 	
