@@ -5,7 +5,7 @@ public class AudienceController : MonoBehaviour
 {
     public const string path = "Items";
     public GameObject[] MyAudience, MyEnemy, Level1paths, Level2paths, Level3paths, Level4paths, Level5paths, Level6paths, Level7paths, Level8paths, Level9paths, Level10paths, Level11paths, Level12paths, Level13paths, Level14paths, Level15paths, Level16paths, Level17paths, Level18paths, Level19paths, Level20paths, Level21paths, Level22paths, Level23paths, Level24paths, Level25paths, Level26paths, Level27paths, Level28paths, Level29paths, Level30paths;
-    int temp;
+    int pathIndex;
     private void Awake()
     {
         for (var i = 1; i < MyEnemy.Length; i++)
@@ -20,21 +20,21 @@ public class AudienceController : MonoBehaviour
     {
 
 
-        temp = 1;
+        pathIndex = 1;
         if (GameRecord.SelectedLevel == 1)
         {
 
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level1paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level1paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level1paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level1paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -50,14 +50,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level2paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level2paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level2paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level2paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -73,14 +73,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level3paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level3paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level3paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level3paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
             MyEnemy[3].gameObject.SetActive(true);
@@ -94,14 +94,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level4paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level4paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level4paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level4paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -116,13 +116,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level5paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level5paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level5paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level5paths[pathIndex].GetComponent<SWS.PathManager>());
 
                 levelcontainer container = levelcontainer.Load(path);
                 foreach (Level lvl in container.Levels)
@@ -135,7 +135,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
 
@@ -146,14 +146,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level6paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level6paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level6paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level6paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -169,14 +169,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level7paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level7paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level7paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level7paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
             MyEnemy[7].gameObject.SetActive(true);
@@ -190,14 +190,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level8paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level8paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level8paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level8paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -212,14 +212,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level9paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level9paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level9paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level9paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
             MyEnemy[9].gameObject.SetActive(true);
@@ -232,14 +232,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level10paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level10paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level10paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level10paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -253,14 +253,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level11paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level11paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level11paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level11paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
             MyEnemy[11].gameObject.SetActive(true);
@@ -274,14 +274,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level12paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level12paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level12paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level12paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -298,13 +298,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level13paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level13paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level13paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level13paths[pathIndex].GetComponent<SWS.PathManager>());
 
 
                 levelcontainer container = levelcontainer.Load(path);
@@ -318,7 +318,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
         }
@@ -328,14 +328,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level14paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level14paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level14paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level14paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -352,14 +352,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level15paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level15paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level15paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level15paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -376,13 +376,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level16paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level16paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level16paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level16paths[pathIndex].GetComponent<SWS.PathManager>());
 
                 levelcontainer container = levelcontainer.Load(path);
                 foreach (Level lvl in container.Levels)
@@ -395,7 +395,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
 
@@ -407,14 +407,14 @@ public class AudienceController : MonoBehaviour
         {
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level17paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level17paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level17paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level17paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
             MyEnemy[17].gameObject.SetActive(true);
@@ -427,13 +427,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level18paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level18paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level18paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level18paths[pathIndex].GetComponent<SWS.PathManager>());
 
                 levelcontainer container = levelcontainer.Load(path);
                 foreach (Level lvl in container.Levels)
@@ -446,7 +446,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
 
@@ -457,14 +457,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level19paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level19paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level19paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level19paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -480,13 +480,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level20paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level20paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level20paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level20paths[pathIndex].GetComponent<SWS.PathManager>());
 
                 levelcontainer container = levelcontainer.Load(path);
                 foreach (Level lvl in container.Levels)
@@ -499,7 +499,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
 
@@ -509,13 +509,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level21paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level21paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level21paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level21paths[pathIndex].GetComponent<SWS.PathManager>());
 
                 levelcontainer container = levelcontainer.Load(path);
                 foreach (Level lvl in container.Levels)
@@ -528,7 +528,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
 
@@ -540,14 +540,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level22paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level22paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level22paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level22paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -563,13 +563,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level23paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level23paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level23paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level23paths[pathIndex].GetComponent<SWS.PathManager>());
 
 
                 levelcontainer container = levelcontainer.Load(path);
@@ -583,7 +583,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
         }
@@ -594,14 +594,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level24paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level24paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level24paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level24paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -620,13 +620,13 @@ public class AudienceController : MonoBehaviour
         {
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level25paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level25paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level25paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level25paths[pathIndex].GetComponent<SWS.PathManager>());
 
 
                 levelcontainer container = levelcontainer.Load(path);
@@ -640,7 +640,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
         }
@@ -649,14 +649,14 @@ public class AudienceController : MonoBehaviour
         {
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level26paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level26paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level26paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level26paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
             MyEnemy[26].gameObject.SetActive(true);
@@ -668,13 +668,13 @@ public class AudienceController : MonoBehaviour
         {
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level27paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level27paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level27paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level27paths[pathIndex].GetComponent<SWS.PathManager>());
 
 
                 levelcontainer container = levelcontainer.Load(path);
@@ -688,7 +688,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
 
         }
@@ -698,14 +698,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level28paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level28paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level28paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level28paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
 
@@ -723,13 +723,13 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level29paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level29paths[temp].GetComponent<SWS.PathManager>());
+                MyAudience[i].transform.position = Level29paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level29paths[pathIndex].GetComponent<SWS.PathManager>());
 
                 levelcontainer container = levelcontainer.Load(path);
                 foreach (Level lvl in container.Levels)
@@ -742,7 +742,7 @@ public class AudienceController : MonoBehaviour
                     }
                 }
 
-                temp++;
+                pathIndex++;
             }
         }
 
@@ -751,14 +751,14 @@ public class AudienceController : MonoBehaviour
 
             for (var i = 1; i < MyAudience.Length; i++)
             {
-                if (temp % 4 == 0)
+                if (pathIndex % 4 == 0)
                 {
 
-                    temp = 1;
+                    pathIndex = 1;
                 }
-                MyAudience[i].transform.position = Level30paths[temp].transform.position;
-                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level30paths[temp].GetComponent<SWS.PathManager>());
-                temp++;
+                MyAudience[i].transform.position = Level30paths[pathIndex].transform.position;
+                MyAudience[i].GetComponent<SWS.splineMove>().SetPath(Level30paths[pathIndex].GetComponent<SWS.PathManager>());
+                pathIndex++;
             }
 
             MyEnemy[30].gameObject.SetActive(true);

@@ -246,9 +246,9 @@ public class BulletLauncher : MonoBehaviour {
 
                         Debug.Log("sphere hited");
 
-						 GameObject gunp2;
+						 GameObject gunCameraObject;
                         GameObject clone;
-						gunp2 = GameObject.FindGameObjectWithTag("GunCamera");
+						gunCameraObject = GameObject.FindGameObjectWithTag("GunCamera");
 						clone = Instantiate(BulletObject, transform.position, transform.rotation)as GameObject;
 						muzzleFlash.gameObject.SetActive(true);
 						if (_guncontroller != null)
@@ -268,7 +268,7 @@ public class BulletLauncher : MonoBehaviour {
 						{
 							Time.timeScale = 1.0f;
 						}
-						clone.transform.parent = gunp2.transform;
+						clone.transform.parent = gunCameraObject.transform;
 						clone.transform.parent = null;
 						clone.transform.LookAt(hit.point);
 						// The hit object must have EnemyDamageHandler, and the bullet prefab must

@@ -1,7 +1,7 @@
 /*
  * Steers the bullet camera toward the hit point, and on arrival ends the kill sequence. HitPoint
  * must come before StartPoint, because StartPoint measures the distance to the EnemyPos that
- * HitPoint stored. HitPoint also sets flag1, which starts movement in Update. Near the target,
+ * HitPoint stored. HitPoint also sets isMoving, which starts movement in Update. Near the target,
  * Update slows time to 0.3 and schedules TTimeagainnormal to restore it two seconds later. On
  * arrival it removes the bullet, plays the camera death animation, calls the enemy's EnemyDie,
  * spawns blood and a bullet mark, and destroys itself after eight seconds.
@@ -26,7 +26,7 @@ public class Follow : MonoBehaviour
     public float smooth = 10f;
     public Camera BulletCamera;
     public GameObject MyBullet;
-    bool flag1, flag2;
+    bool isMoving, isStartPointSet;
     GameObject EnemyPosGameObject;
     // Use this for initialization
     void Start()
@@ -36,18 +36,18 @@ public class Follow : MonoBehaviour
         _cameraAnim = FindObjectOfType<Dieanimation>();
     }
 
-    public void HitPoint(Vector3 HitPoint, GameObject HitPoint2)
+    public void HitPoint(Vector3 HitPoint, GameObject HitObject)
     {
         EnemyPos = HitPoint;
-         flag1 = true;
-        EnemyPosGameObject = HitPoint2;
+         isMoving = true;
+        EnemyPosGameObject = HitObject;
         enemydie = true;
     }
 
     public void StartPoint(Vector3 Startingpoint)
     {
         MyPos = Startingpoint;
-        flag2 = true;
+        isStartPointSet = true;
         CustomStart();
     }
 
@@ -66,7 +66,7 @@ public class Follow : MonoBehaviour
     void Update()
     {
 
-          if (flag1)
+          if (isMoving)
            {
             // All three bands move at the same 5 units per second. The bands compare distances
             // from the world origin, not progress along the path.
@@ -98,7 +98,7 @@ public class Follow : MonoBehaviour
                 // camera arrives.
                 if (transform.localPosition.magnitude == EnemyPos.magnitude)
                 {
-                    GameObject EnemyName = GameObject.FindGameObjectWithTag("Enemy");
+                    GameObject EnemyObject = GameObject.FindGameObjectWithTag("Enemy");
                     Destroy(MyBullet.gameObject);
                     _cameraAnim.setbool();
                     EnemyPosGameObject.GetComponent<EnemyDamageHandler>().EnemyDie();
@@ -122,7 +122,7 @@ public class Follow : MonoBehaviour
                         isSmokeParticleInstantiated = true;
                     }
                     Destroy(this.gameObject, 8f);
-                    flag1 = false;
+                    isMoving = false;
                 }
 
             }

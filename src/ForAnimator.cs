@@ -3,7 +3,7 @@ using UnityEngine;
 public class ForAnimator : MonoBehaviour
 {
     Animation _anim;
-    bool flag;
+    bool isBloodGrowing;
 
     public GameObject bloodParticle;
 
@@ -16,7 +16,7 @@ public class ForAnimator : MonoBehaviour
     {
         _anim = gameObject.GetComponent<Animation>();
 
-        flag = false;
+        isBloodGrowing = false;
         GameObject idleEnemy = GameObject.FindGameObjectWithTag("Enemy");
 
         _anim = gameObject.GetComponent<Animation>();
@@ -72,7 +72,7 @@ public class ForAnimator : MonoBehaviour
 
     private void Update()
     {
-        if (flag)
+        if (isBloodGrowing)
         {
             if (size < 1.5f)
             {
@@ -151,7 +151,7 @@ public class ForAnimator : MonoBehaviour
 
     void OnFloorGenerateBlood()
     {
-        flag = true;
+        isBloodGrowing = true;
     }
 
 }

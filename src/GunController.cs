@@ -14,7 +14,7 @@ public class GunController : MonoBehaviour
 {
   #region Variables
   public const string path = "Items";
-  private Boolean flag = false;
+  private Boolean isGameStarted = false;
   private Animator _anim;
   [HideInInspector]
   public MyGuns CurrentGun;
@@ -136,7 +136,7 @@ public class GunController : MonoBehaviour
   void Update ()
   {
 
-		if (flag == true && GameRecord.isPause == false) 
+		if (isGameStarted == true && GameRecord.isPause == false) 
 		{
 			
           IceCreamTruck.transform.position = IceCreamTruck.transform.position +  IceCreamTruck.transform.forward * 2f * Time.deltaTime;
@@ -300,7 +300,7 @@ public class GunController : MonoBehaviour
     this.PopUpCanvas.gameObject.SetActive(false);
     UiCanvas.gameObject.SetActive(true);
     Pistol.gameObject.SetActive(true);
-    flag = true;
+    isGameStarted = true;
     GameRecord.isMissionSuccessfull = false;
 
 

@@ -30,7 +30,7 @@ public class MyGuns : MonoBehaviour
     /// The camera's starting field of view, saved in Start. Zoom resets return to it, and the scope
     /// threshold is measured from it.
     /// </summary>
-    private float value;
+    private float startFieldOfView;
     /// <summary>
     /// Slot 0 is never shown or hidden here. Guns are addressed from index 1, and the number used
     /// is the gun's number.
@@ -90,10 +90,10 @@ public class MyGuns : MonoBehaviour
         counter = 0;
         GameRecord.SelectedGun = index;
         // The slider holds a field of view, so a lower value means more zoom.
-        value = FpsCamera.fieldOfView;
+        startFieldOfView = FpsCamera.fieldOfView;
         _anim = this.gameObject.GetComponent<Animator>();
         zoom = 0;
-        ZoomGameplaySlider.value = value;
+        ZoomGameplaySlider.value = startFieldOfView;
         _Maincam = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>();
 
         if (StoreRecord.EquipedGun == 1)
@@ -146,7 +146,7 @@ public class MyGuns : MonoBehaviour
         // flag so the reset happens once.
         if (GameRecord.AimInvoker == 2)
         {
-            ZoomGameplaySlider.value = value;
+            ZoomGameplaySlider.value = startFieldOfView;
             GameRecord.AimInvoker = 0;
         }
         FpsCamera.fieldOfView = ZoomGameplaySlider.value;
@@ -344,7 +344,7 @@ public class MyGuns : MonoBehaviour
         // The scope turns on once the slider is at least 5 below the starting field of view. With
         // a start of 60, values up to 55 show the scope, and anything above 55 shows the
         // crosshair.
-        if (ZoomGameplaySlider.value <= value - 5)
+        if (ZoomGameplaySlider.value <= startFieldOfView - 5)
         {
             if (StoreRecord.EquipedGun == 1)
             {
@@ -376,7 +376,7 @@ public class MyGuns : MonoBehaviour
 
         }
         else
-          if (ZoomGameplaySlider.value > value - 5)
+          if (ZoomGameplaySlider.value > startFieldOfView - 5)
         {
             if (StoreRecord.EquipedGun == 1)
             {
@@ -477,7 +477,7 @@ public class MyGuns : MonoBehaviour
         crosshairImg.gameObject.SetActive(true);
         GunCamera.GetComponent<Camera>().enabled = true;
         ZoomGameplaySlider.value = ZoomGameplaySlider.maxValue;
-        FpsCamera.GetComponent<Camera>().fieldOfView = value;
+        FpsCamera.GetComponent<Camera>().fieldOfView = startFieldOfView;
         // Steps to the next gun and wraps to 1, not 0. With 4 entries in Guns, gun 3 goes back to
         // 1.
         var ind = GameRecord.SelectedGun + 1;

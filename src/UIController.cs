@@ -96,10 +96,10 @@ public class UIController : MonoBehaviour
 			    _aud[i].gameObject.GetComponent<SWS.splineMove>().ChangeSpeed(2.5f);
             }
 
-		    GameObject _teri_kuman =
+		    GameObject enemy =
 			    GameObject.FindGameObjectWithTag("Enemy");
-			    _teri_kuman.GetComponent<ForAnimator>().RunAway();
-		        _teri_kuman.gameObject.GetComponent<SWS.splineMove>().ChangeSpeed(2.0f);
+			    enemy.GetComponent<ForAnimator>().RunAway();
+		        enemy.gameObject.GetComponent<SWS.splineMove>().ChangeSpeed(2.0f);
 		        GameRecord.isShootFired = true;
                 // Each listed level, and levels 18 and 27 too, also plays the target's legacy
                 // Animation component.
@@ -112,15 +112,15 @@ public class UIController : MonoBehaviour
                     GameRecord.SelectedLevel == 25 ||
                     GameRecord.SelectedLevel == 29)
                 {
-                    _teri_kuman.gameObject.GetComponent<Animation>().Play();
+                    enemy.gameObject.GetComponent<Animation>().Play();
                 }
                 else if (GameRecord.SelectedLevel == 18)
                 {
-                    _teri_kuman.gameObject.GetComponent<Animation>().Play();
+                    enemy.gameObject.GetComponent<Animation>().Play();
                 }
                 else if (GameRecord.SelectedLevel == 27)
                 {
-                    _teri_kuman.gameObject.GetComponent<Animation>().Play();
+                    enemy.gameObject.GetComponent<Animation>().Play();
                 }
             }
     }
@@ -147,16 +147,16 @@ public class UIController : MonoBehaviour
             _aud[i].GetComponent<SWS.splineMove>().Pause(0f);
 
         }
-            GameObject _teri_kuman =
+            GameObject enemy =
                GameObject.FindGameObjectWithTag("Enemy");
-        _teri_kuman.GetComponent<SWS.splineMove>().Pause(0f);
-        _teri_kuman.GetComponent<Animation>().Stop();
+        enemy.GetComponent<SWS.splineMove>().Pause(0f);
+        enemy.GetComponent<Animation>().Stop();
 
-            GameObject[] _teri_cars =
+            GameObject[] cars =
             GameObject.FindGameObjectsWithTag("Cars");
-        for (int i = 0; i < _teri_cars.Length; i++)
+        for (int i = 0; i < cars.Length; i++)
         {
-            _teri_cars[i].gameObject.GetComponent<SWS.splineMove>().Pause(0f);
+            cars[i].gameObject.GetComponent<SWS.splineMove>().Pause(0f);
         }
         PauseMenuPopUp.gameObject.SetActive(true);
    	    Debug.Log("Pause Btn");

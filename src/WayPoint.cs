@@ -8,7 +8,7 @@ using UnityEngine;
 public class WayPoint : MonoBehaviour
 {
     public GameObject[] WayPoints;
-    int num = 0;
+    int targetIndex = 0;
     Animation _anim;
     public float speed;
     public float MinDist;
@@ -27,7 +27,7 @@ public void invokeFlag()
 	// Update is called once per frame
 	void Update()
 	{ 
-		float distance = Vector3.Distance(transform.position, WayPoints[num].transform.position);
+		float distance = Vector3.Distance(transform.position, WayPoints[targetIndex].transform.position);
 
 		if(go)
 		{
@@ -39,24 +39,24 @@ public void invokeFlag()
 		}
 		else if(!rand)
 		{
-			if(num +1 == WayPoints.Length)
+			if(targetIndex +1 == WayPoints.Length)
 			{
-				num = 0;
+				targetIndex = 0;
 			}
 			else
 			{
-				num = num + 1;
+				targetIndex = targetIndex + 1;
 			}
 		}
 		else
 		{
-			num = Random.Range(0, WayPoints.Length);
+			targetIndex = Random.Range(0, WayPoints.Length);
 		}
 	}
 
 	void Move()
 	{
-		transform.LookAt(WayPoints[num].transform.position);
+		transform.LookAt(WayPoints[targetIndex].transform.position);
 		transform.position += transform.forward*speed*Time.deltaTime;
 	}
 }
