@@ -24,7 +24,7 @@ public class ExitMenu : MonoBehaviour {
 	public void YesButton()
 	{
 
-		GameRecord.boolisquite = true;
+		GameRecord.isQuit = true;
 		_refsoundManager.PlayBtnSound();
 		Application.Quit();
 		Debug.Log ("Quit Requested");

@@ -25,7 +25,7 @@ public class GameRecord {
   public static bool levelStarts = false;
   public static bool levelFailed = false;
   public static bool levelCompleted = false;
-  public static bool boolisquite = false;
+  public static bool isQuit = false;
   public static bool InGamePlayed;
   public static bool InGamePlay = false;
   public static bool ispanicsound = false;

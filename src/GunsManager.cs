@@ -31,7 +31,7 @@ public class GunsManager : MonoBehaviour
     public Image[] img;
     public Image ZoomImage;
 
-    private int num;
+    private int upgradePrice;
     private bool InvokingFlag;
 
     private bool ClipSizeflag;
@@ -627,167 +627,167 @@ public class GunsManager : MonoBehaviour
             {
                  if (GameRecord.Damage_1_counter == 1)
                 {
-                    num = 800;
+                    upgradePrice = 800;
                 }
                 else if (GameRecord.Damage_1_counter == 2)
                 {
-                    num = 1200;
+                    upgradePrice = 1200;
                 }
                 else if (GameRecord.Damage_1_counter == 3)
                 {
-                    num = 1800;
+                    upgradePrice = 1800;
                 }
                 else if (GameRecord.Damage_1_counter == 4)
                 {
-                    num = 2400;
+                    upgradePrice = 2400;
                 }
                 else if (GameRecord.Damage_1_counter == 5)
                 {
-                    num = 2800;
+                    upgradePrice = 2800;
                 }
                 else if(GameRecord.Damage_1_counter == 6)
                 {
-                    num = 3500;
+                    upgradePrice = 3500;
                 }
                 else
                 {
-                    num = 4000;
+                    upgradePrice = 4000;
                 }
             }
             else if (StoreRecord.WeaponClicked == 2)
             {
                 if (GameRecord.Damage_2_counter == 1)
                 {
-                    num = 1000;
+                    upgradePrice = 1000;
                 }
                 else if (GameRecord.Damage_2_counter == 2)
                 {
-                    num = 1400;
+                    upgradePrice = 1400;
                 }
                 else if (GameRecord.Damage_2_counter == 3)
                 {
-                    num = 2000;
+                    upgradePrice = 2000;
                 }
                 else if (GameRecord.Damage_2_counter == 4)
                 {
-                    num = 2600;
+                    upgradePrice = 2600;
                 }
                 else if (GameRecord.Damage_2_counter == 5)
                 {
-                    num = 3000;
+                    upgradePrice = 3000;
                 }
                 else if(GameRecord.Damage_2_counter == 6)
                 {
-                    num = 4000;
+                    upgradePrice = 4000;
                 }
                 else
                 {
-                    num = 4500;
+                    upgradePrice = 4500;
                 }
             }
             else if (StoreRecord.WeaponClicked == 3)
             {
                 if (GameRecord.Damage_3_counter == 1)
                 {
-                    num = 1200;
+                    upgradePrice = 1200;
                 }
                 else if (GameRecord.Damage_3_counter == 2)
                 {
-                    num = 1600;
+                    upgradePrice = 1600;
                 }
                 else if (GameRecord.Damage_3_counter == 3)
                 {
-                    num = 2250;
+                    upgradePrice = 2250;
                 }
                 else if (GameRecord.Damage_3_counter == 4)
                 {
-                    num = 2700;
+                    upgradePrice = 2700;
                 }
                 else if (GameRecord.Damage_3_counter == 5)
                 {
-                    num = 2800;
+                    upgradePrice = 2800;
                 }
                 else if(GameRecord.Damage_3_counter == 6)
                 {
-                    num = 3500;
+                    upgradePrice = 3500;
                 }
                 else
                 {
-                    num = 4500;
+                    upgradePrice = 4500;
                 }
             }
             else if (StoreRecord.WeaponClicked == 4)
             {
                 if (GameRecord.Damage_4_counter == 1)
                 {
-                    num = 1250;
+                    upgradePrice = 1250;
                 }
                 else if (GameRecord.Damage_4_counter == 2)
                 {
-                    num = 1550;
+                    upgradePrice = 1550;
                 }
                 else if (GameRecord.Damage_4_counter == 3)
                 {
-                    num = 1950;
+                    upgradePrice = 1950;
                 }
                 else if (GameRecord.Damage_4_counter == 4)
                 {
-                    num = 2750;
+                    upgradePrice = 2750;
                 }
                 else if (GameRecord.Damage_4_counter == 5)
                 {
-                    num = 3000;
+                    upgradePrice = 3000;
                 }
                 else if(GameRecord.Damage_4_counter == 6)
                 {
-                    num = 4000;
+                    upgradePrice = 4000;
                 }
                 else
                 {
-                    num = 5000;
+                    upgradePrice = 5000;
                 }
             }
             else if (StoreRecord.WeaponClicked == 5)
             {
                 if (GameRecord.Damage_5_counter == 1)
                 {
-                    num = 1450;
+                    upgradePrice = 1450;
                 }
                 else if (GameRecord.Damage_5_counter == 2)
                 {
-                    num = 1850;
+                    upgradePrice = 1850;
                 }
                 else if (GameRecord.Damage_5_counter == 3)
                 {
-                    num = 2230;
+                    upgradePrice = 2230;
                 }
                 else if (GameRecord.Damage_5_counter == 4)
                 {
-                    num = 2600;
+                    upgradePrice = 2600;
                 }
                 else if (GameRecord.Damage_5_counter == 5)
                 {
-                    num = 3000;
+                    upgradePrice = 3000;
                 }
                 else if(GameRecord.Damage_5_counter == 6)
                 {
-                    num = 3700;
+                    upgradePrice = 3700;
                 }
                 else
                 {
-                    num = 5000;
+                    upgradePrice = 5000;
                 }
             }
-            if(GameRecord.CollectedCoins < num)
+            if(GameRecord.CollectedCoins < upgradePrice)
             {
-                UpgradationPrice_text.text = "PRICE: " + num.ToString();
+                UpgradationPrice_text.text = "PRICE: " + upgradePrice.ToString();
                 NotEnoughtCoinsPopUp.gameObject.SetActive(true);
             }
             else
             {
                 MainSliders[1].value += 10.0f;
                 BackSliders[1].value = MainSliders[1].value + 10.0f;
-                BuyItNow.text = num.ToString();
+                BuyItNow.text = upgradePrice.ToString();
                 
                 DamageClicked_flag = true;
                 UpgradePopUp.gameObject.SetActive(true);
@@ -808,156 +808,156 @@ public class GunsManager : MonoBehaviour
             {
                 if (GameRecord.Range_1_counter == 1)
                 {
-                    num = 700;
+                    upgradePrice = 700;
                 }
                 else if (GameRecord.Range_1_counter == 2)
                 {
-                    num = 1100;
+                    upgradePrice = 1100;
                 }
                 else if (GameRecord.Range_1_counter == 3)
                 {
-                    num = 1500;
+                    upgradePrice = 1500;
                 }
                 else if (GameRecord.Range_1_counter == 4)
                 {
-                    num = 2200;
+                    upgradePrice = 2200;
                 }
                 else if (GameRecord.Range_1_counter == 5)
                 {
-                    num = 2500;
+                    upgradePrice = 2500;
                 }
                 else if(GameRecord.Range_1_counter == 6)
                 {
-                    num = 3000;
+                    upgradePrice = 3000;
                 }
                 else
                 {
-                    num = 3500;
+                    upgradePrice = 3500;
                 }
             }else if (StoreRecord.WeaponClicked == 2)
             {
                 if (GameRecord.Range_2_counter == 1)
                 {
-                    num = 1150;
+                    upgradePrice = 1150;
                 }
                 else if (GameRecord.Range_2_counter == 2)
                 {
-                    num = 1450;
+                    upgradePrice = 1450;
                 }
                 else if (GameRecord.Range_2_counter == 3)
                 {
-                    num = 1850;
+                    upgradePrice = 1850;
                 }
                 else if (GameRecord.Range_2_counter == 4)
                 {
-                    num = 2200;
+                    upgradePrice = 2200;
                 }
                 else if (GameRecord.Range_2_counter == 5)
                 {
-                    num = 2700;
+                    upgradePrice = 2700;
                 }
                 else if (GameRecord.Range_2_counter == 6)
                 {
-                    num = 3200;
+                    upgradePrice = 3200;
                 }
                 else
                 {
-                    num = 3700;
+                    upgradePrice = 3700;
                 }
             }else if (StoreRecord.WeaponClicked == 3)
             {
                 if (GameRecord.Range_3_counter == 1)
                 {
-                    num = 1250;
+                    upgradePrice = 1250;
                 }
                 else if (GameRecord.Range_3_counter == 2)
                 {
-                    num = 1550;
+                    upgradePrice = 1550;
                 }
                 else if (GameRecord.Range_3_counter == 3)
                 {
-                    num = 1950;
+                    upgradePrice = 1950;
                 }
                 else if (GameRecord.Range_3_counter == 4)
                 {
-                    num = 2300;
+                    upgradePrice = 2300;
                 }
                 else if (GameRecord.Range_3_counter == 5)
                 {
-                    num = 2900;
+                    upgradePrice = 2900;
                 }
                 else if (GameRecord.Range_3_counter == 6)
                 {
-                    num = 3900;
+                    upgradePrice = 3900;
                 }
                 else
                 {
-                    num = 4700;
+                    upgradePrice = 4700;
                 }
             }else if (StoreRecord.WeaponClicked == 4)
             {
                 if (GameRecord.Range_4_counter == 1)
                 {
-                    num = 1250;
+                    upgradePrice = 1250;
                 }
                 else if (GameRecord.Range_4_counter == 2)
                 {
-                    num = 1550;
+                    upgradePrice = 1550;
                 }
                 else if (GameRecord.Range_4_counter == 3)
                 {
-                    num = 1950;
+                    upgradePrice = 1950;
                 }
                 else if (GameRecord.Range_4_counter == 4)
                 {
-                    num = 2750;
+                    upgradePrice = 2750;
                 }
                 else if (GameRecord.Range_4_counter == 5)
                 {
-                    num = 3000;
+                    upgradePrice = 3000;
                 }
                 else if (GameRecord.Range_4_counter == 6)
                 {
-                    num = 4000;
+                    upgradePrice = 4000;
                 }
                 else
                 {
-                    num = 5000;
+                    upgradePrice = 5000;
                 }
             }else if (StoreRecord.WeaponClicked == 5)
             {
                 if (GameRecord.Range_5_counter == 1)
                 {
-                    num = 1450;
+                    upgradePrice = 1450;
                 }
                 else if (GameRecord.Range_5_counter == 2)
                 {
-                    num = 1850;
+                    upgradePrice = 1850;
                 }
                 else if (GameRecord.Range_5_counter == 3)
                 {
-                    num = 2230;
+                    upgradePrice = 2230;
                 }
                 else if (GameRecord.Range_5_counter == 4)
                 {
-                    num = 2900;
+                    upgradePrice = 2900;
                 }
                 else if (GameRecord.Range_5_counter == 5)
                 {
-                    num = 3200;
+                    upgradePrice = 3200;
                 }
                 else if (GameRecord.Range_5_counter == 6)
                 {
-                    num = 4200;
+                    upgradePrice = 4200;
                 }
                 else
                 {
-                    num = 5200;
+                    upgradePrice = 5200;
                 }
             }
-            if(GameRecord.CollectedCoins < num)
+            if(GameRecord.CollectedCoins < upgradePrice)
             {
-                UpgradationPrice_text.text = "PRICE: " + num.ToString();
+                UpgradationPrice_text.text = "PRICE: " + upgradePrice.ToString();
                 NotEnoughtCoinsPopUp.gameObject.SetActive(true);
             }
             else
@@ -965,7 +965,7 @@ public class GunsManager : MonoBehaviour
                 MainSliders[2].value += 10.0f;
                 BackSliders[2].value = MainSliders[2].value + 10.0f;
 
-                BuyItNow.text = num.ToString();
+                BuyItNow.text = upgradePrice.ToString();
                 RangeClicked_flag = true;
                 UpgradePopUp.gameObject.SetActive(true);
             }
@@ -975,7 +975,7 @@ public class GunsManager : MonoBehaviour
     public void ClipSizeButton()
     {
         _refsoundManager.PlayBtnSound();
-        if (GameRecord.CollectedCoins < num)
+        if (GameRecord.CollectedCoins < upgradePrice)
         {
             NotEnoughtCoinsPopUp.gameObject.SetActive(true);
         }
@@ -990,164 +990,164 @@ public class GunsManager : MonoBehaviour
             {
                 if (GameRecord.ClipSize_1_counter == 1)
                 {
-                    num = 900;
+                    upgradePrice = 900;
                 }
                 else if (GameRecord.ClipSize_1_counter == 2)
                 {
-                    num = 1300;
+                    upgradePrice = 1300;
                 }
                 else if (GameRecord.ClipSize_1_counter == 3)
                 {
-                    num = 1800;
+                    upgradePrice = 1800;
                 }
                 else if (GameRecord.ClipSize_1_counter == 4)
                 {
-                    num = 2500;
+                    upgradePrice = 2500;
                 }
                 else if (GameRecord.ClipSize_1_counter == 5)
                 {
-                    num = 2800;
+                    upgradePrice = 2800;
                 }
                 else if(GameRecord.ClipSize_1_counter == 6)
                 {
-                    num = 3700;
+                    upgradePrice = 3700;
                 }
                 else
                 {
-                    num = 4000;
+                    upgradePrice = 4000;
                 }
             }
             else if (StoreRecord.WeaponClicked == 2)
             {
                 if (GameRecord.ClipSize_2_counter == 1)
                 {
-                    num = 1170;
+                    upgradePrice = 1170;
                 }
                 else if (GameRecord.ClipSize_2_counter == 2)
                 {
-                    num = 1570;
+                    upgradePrice = 1570;
                 }
                 else if (GameRecord.ClipSize_2_counter == 3)
                 {
-                    num = 1780;
+                    upgradePrice = 1780;
                 }
                 else if (GameRecord.ClipSize_2_counter == 4)
                 {
-                    num = 2275;
+                    upgradePrice = 2275;
                 }
                 else if (GameRecord.ClipSize_2_counter == 5)
                 {
-                    num = 2995;
+                    upgradePrice = 2995;
                 }
                 else if (GameRecord.ClipSize_2_counter == 6)
                 {
-                    num = 3150;
+                    upgradePrice = 3150;
                 }
                 else
                 {
-                    num = 3420;
+                    upgradePrice = 3420;
                 }
             }else if (StoreRecord.WeaponClicked == 3)
             {
                 if (GameRecord.ClipSize_3_counter == 1)
                 {
-                    num = 1275;
+                    upgradePrice = 1275;
                 }
                 else if (GameRecord.ClipSize_3_counter == 2)
                 {
-                    num = 1575;
+                    upgradePrice = 1575;
                 }
                 else if (GameRecord.ClipSize_3_counter == 3)
                 {
-                    num = 1975;
+                    upgradePrice = 1975;
                 }
                 else if (GameRecord.ClipSize_3_counter == 4)
                 {
-                    num = 2375;
+                    upgradePrice = 2375;
                 }
                 else if (GameRecord.ClipSize_3_counter == 5)
                 {
-                    num = 2975;
+                    upgradePrice = 2975;
                 }
                 else if (GameRecord.ClipSize_3_counter == 6)
                 {
-                    num = 3975;
+                    upgradePrice = 3975;
                 }
                 else
                 {
-                    num = 4775;
+                    upgradePrice = 4775;
                 }
             }else if (StoreRecord.WeaponClicked == 4)
             {
                 if (GameRecord.ClipSize_4_counter == 1)
                 {
-                    num = 1275;
+                    upgradePrice = 1275;
                 }
                 else if (GameRecord.ClipSize_4_counter == 2)
                 {
-                    num = 1575;
+                    upgradePrice = 1575;
                 }
                 else if (GameRecord.ClipSize_4_counter == 3)
                 {
-                    num = 1975;
+                    upgradePrice = 1975;
                 }
                 else if (GameRecord.ClipSize_4_counter == 4)
                 {
-                    num = 2775;
+                    upgradePrice = 2775;
                 }
                 else if (GameRecord.ClipSize_4_counter == 5)
                 {
-                    num = 3075;
+                    upgradePrice = 3075;
                 }
                 else if (GameRecord.ClipSize_4_counter == 6)
                 {
-                    num = 4075;
+                    upgradePrice = 4075;
                 }
                 else
                 {
-                    num = 5075;
+                    upgradePrice = 5075;
                 }
             }else if (StoreRecord.WeaponClicked == 5)
             {
                 if (GameRecord.ClipSize_5_counter == 1)
                 {
-                    num = 1485;
+                    upgradePrice = 1485;
                 }
                 else if (GameRecord.ClipSize_5_counter == 2)
                 {
-                    num = 1885;
+                    upgradePrice = 1885;
                 }
                 else if (GameRecord.ClipSize_5_counter == 3)
                 {
-                    num = 2285;
+                    upgradePrice = 2285;
                 }
                 else if (GameRecord.ClipSize_5_counter == 4)
                 {
-                    num = 2985;
+                    upgradePrice = 2985;
                 }
                 else if (GameRecord.ClipSize_5_counter == 5)
                 {
-                    num = 3285;
+                    upgradePrice = 3285;
                 }
                 else if (GameRecord.ClipSize_5_counter == 6)
                 {
-                    num = 4285;
+                    upgradePrice = 4285;
                 }
                 else
                 {
-                    num = 5285;
+                    upgradePrice = 5285;
                 }
             }
-            if(GameRecord.CollectedCoins < num)
+            if(GameRecord.CollectedCoins < upgradePrice)
             {
-                UpgradationPrice_text.text = "PRICE: " + num.ToString();
+                UpgradationPrice_text.text = "PRICE: " + upgradePrice.ToString();
                 NotEnoughtCoinsPopUp.gameObject.SetActive(true);
             }else
             {
                 MainSliders[3].value += 10.0f;
                 BackSliders[3].value = MainSliders[3].value + 10.0f;
                 ClipSizeflag = true;
-                BuyItNow.text = num.ToString();
+                BuyItNow.text = upgradePrice.ToString();
                 ClipSizeClicked_flag = true;
                 UpgradePopUp.gameObject.SetActive(true);
             }
@@ -1158,7 +1158,7 @@ public class GunsManager : MonoBehaviour
     public void ReloadButton()
     {
         _refsoundManager.PlayBtnSound();
-        if (GameRecord.CollectedCoins < num)
+        if (GameRecord.CollectedCoins < upgradePrice)
         {
             NotEnoughtCoinsPopUp.gameObject.SetActive(true);
         }
@@ -1172,164 +1172,164 @@ public class GunsManager : MonoBehaviour
             {
               if (GameRecord.Reload_1_counter == 1)
                 {
-                    num = 650;
+                    upgradePrice = 650;
                 }
                 else if (GameRecord.Reload_1_counter == 2)
                 {
-                    num = 1150;
+                    upgradePrice = 1150;
                 }
                 else if (GameRecord.Reload_1_counter == 3)
                 {
-                    num = 1875;
+                    upgradePrice = 1875;
                 }
                 else if (GameRecord.Reload_1_counter == 4)
                 {
-                    num = 2450;
+                    upgradePrice = 2450;
                 }
                 else if (GameRecord.Reload_1_counter == 5)
                 {
-                    num = 2950;
+                    upgradePrice = 2950;
                 }
                 else if (GameRecord.Reload_1_counter == 6)
                 {
-                    num = 3550;
+                    upgradePrice = 3550;
                 }
                 else
                 {
-                    num = 4000;
+                    upgradePrice = 4000;
                 }
             }
             else if (StoreRecord.WeaponClicked == 2)
             {
                 if (GameRecord.Reload_2_counter == 1)
                 {
-                    num = 1150;
+                    upgradePrice = 1150;
                 }
                 else if (GameRecord.Reload_2_counter == 2)
                 {
-                    num = 1550;
+                    upgradePrice = 1550;
                 }
                 else if (GameRecord.Reload_2_counter == 3)
                 {
-                    num = 1750;
+                    upgradePrice = 1750;
                 }
                 else if (GameRecord.Reload_2_counter == 4)
                 {
-                    num = 2255;
+                    upgradePrice = 2255;
                 }
                 else if (GameRecord.Reload_2_counter == 5)
                 {
-                    num = 2955;
+                    upgradePrice = 2955;
                 }
                 else if (GameRecord.Reload_2_counter == 6)
                 {
-                    num = 3150;
+                    upgradePrice = 3150;
                 }
                 else
                 {
-                    num = 3450;
+                    upgradePrice = 3450;
                 }
             }else if (StoreRecord.WeaponClicked == 3)
             {
                 if (GameRecord.Reload_3_counter == 1)
                 {
-                    num = 1265;
+                    upgradePrice = 1265;
                 }
                 else if (GameRecord.Reload_3_counter == 2)
                 {
-                    num = 1565;
+                    upgradePrice = 1565;
                 }
                 else if (GameRecord.Reload_3_counter == 3)
                 {
-                    num = 1965;
+                    upgradePrice = 1965;
                 }
                 else if (GameRecord.Reload_3_counter == 4)
                 {
-                    num = 2365;
+                    upgradePrice = 2365;
                 }
                 else if (GameRecord.Reload_3_counter == 5)
                 {
-                    num = 2965;
+                    upgradePrice = 2965;
                 }
                 else if (GameRecord.Reload_3_counter == 6)
                 {
-                    num = 3965;
+                    upgradePrice = 3965;
                 }
                 else
                 {
-                    num = 4775;
+                    upgradePrice = 4775;
                 }
             }else if (StoreRecord.WeaponClicked == 4)
             {
                 if (GameRecord.Reload_4_counter == 1)
                 {
-                    num = 1270;
+                    upgradePrice = 1270;
                 }
                 else if (GameRecord.Reload_4_counter == 2)
                 {
-                    num = 1570;
+                    upgradePrice = 1570;
                 }
                 else if (GameRecord.Reload_4_counter == 3)
                 {
-                    num = 1970;
+                    upgradePrice = 1970;
                 }
                 else if (GameRecord.Reload_4_counter == 4)
                 {
-                    num = 2770;
+                    upgradePrice = 2770;
                 }
                 else if (GameRecord.Reload_4_counter == 5)
                 {
-                    num = 3070;
+                    upgradePrice = 3070;
                 }
                 else if (GameRecord.Reload_4_counter == 6)
                 {
-                    num = 4070;
+                    upgradePrice = 4070;
                 }
                 else
                 {
-                    num = 5070;
+                    upgradePrice = 5070;
                 }
             }else if (StoreRecord.WeaponClicked == 5)
             {
                 if (GameRecord.Reload_5_counter == 1)
                 {
-                    num = 1480;
+                    upgradePrice = 1480;
                 }
                 else if (GameRecord.Reload_5_counter == 2)
                 {
-                    num = 1880;
+                    upgradePrice = 1880;
                 }
                 else if (GameRecord.Reload_5_counter == 3)
                 {
-                    num = 2280;
+                    upgradePrice = 2280;
                 }
                 else if (GameRecord.Reload_5_counter == 4)
                 {
-                    num = 2980;
+                    upgradePrice = 2980;
                 }
                 else if (GameRecord.Reload_5_counter == 5)
                 {
-                    num = 3280;
+                    upgradePrice = 3280;
                 }
                 else if (GameRecord.Reload_5_counter == 6)
                 {
-                    num = 4280;
+                    upgradePrice = 4280;
                 }
                 else
                 {
-                    num = 5280;
+                    upgradePrice = 5280;
                 }
             }
-            if(GameRecord.CollectedCoins < num)
+            if(GameRecord.CollectedCoins < upgradePrice)
             {
-                UpgradationPrice_text.text = "PRICE: " + num.ToString();
+                UpgradationPrice_text.text = "PRICE: " + upgradePrice.ToString();
                 NotEnoughtCoinsPopUp.gameObject.SetActive(true);
             }else
             {
                 MainSliders[4].value += 10.0f;
                 BackSliders[4].value = MainSliders[4].value + 10.0f;
 
-                BuyItNow.text = num.ToString();
+                BuyItNow.text = upgradePrice.ToString();
                 ReloadClicked_flag = true;
                 UpgradePopUp.gameObject.SetActive(true);
             }
@@ -1340,7 +1340,7 @@ public class GunsManager : MonoBehaviour
     public void ZoomButton()
     {
         _refsoundManager.PlayBtnSound();
-        if (GameRecord.CollectedCoins < num)
+        if (GameRecord.CollectedCoins < upgradePrice)
         {
             NotEnoughtCoinsPopUp.gameObject.SetActive(true);
         }
@@ -1354,157 +1354,157 @@ public class GunsManager : MonoBehaviour
             {
                 if (GameRecord.Zoom_1_counter == 1)
                 {
-                    num = 1000;
+                    upgradePrice = 1000;
                 }
                 else if (GameRecord.Zoom_1_counter == 2)
                 {
-                    num = 1500;
+                    upgradePrice = 1500;
                 }
                 else if (GameRecord.Zoom_1_counter == 3)
                 {
-                    num = 2200;
+                    upgradePrice = 2200;
                 }
                 else if (GameRecord.Zoom_1_counter == 4)
                 {
-                    num = 2950;
+                    upgradePrice = 2950;
                 }
                 else if (GameRecord.Zoom_1_counter == 5)
                 {
-                    num = 3500;
+                    upgradePrice = 3500;
                 }
                 else if (GameRecord.Zoom_1_counter == 6)
                 {
-                    num = 4500;
+                    upgradePrice = 4500;
                 }
                 else
                 {
-                    num = 5000;
+                    upgradePrice = 5000;
                 }
             }
             else if (StoreRecord.WeaponClicked == 2)
             {
                 if (GameRecord.Zoom_2_counter == 1)
                 {
-                    num = 1130;
+                    upgradePrice = 1130;
                 }
                 else if (GameRecord.Zoom_2_counter == 2)
                 {
-                    num = 1530;
+                    upgradePrice = 1530;
                 }
                 else if (GameRecord.Zoom_2_counter == 3)
                 {
-                    num = 1730;
+                    upgradePrice = 1730;
                 }
                 else if (GameRecord.Zoom_2_counter == 4)
                 {
-                    num = 2235;
+                    upgradePrice = 2235;
                 }
                 else if (GameRecord.Zoom_2_counter == 5)
                 {
-                    num = 2935;
+                    upgradePrice = 2935;
                 }
                 else if (GameRecord.Zoom_2_counter == 6)
                 {
-                    num = 3130;
+                    upgradePrice = 3130;
                 }
                 else
                 {
-                    num = 3430;
+                    upgradePrice = 3430;
                 }
             }else if (StoreRecord.WeaponClicked == 3)
             {
                 if (GameRecord.Zoom_3_counter == 1)
                 {
-                    num = 1245;
+                    upgradePrice = 1245;
                 }
                 else if (GameRecord.Zoom_3_counter == 2)
                 {
-                    num = 1545;
+                    upgradePrice = 1545;
                 }
                 else if (GameRecord.Zoom_3_counter == 3)
                 {
-                    num = 1945;
+                    upgradePrice = 1945;
                 }
                 else if (GameRecord.Zoom_3_counter == 4)
                 {
-                    num = 2345;
+                    upgradePrice = 2345;
                 }
                 else if (GameRecord.Zoom_3_counter == 5)
                 {
-                    num = 2945;
+                    upgradePrice = 2945;
                 }
                 else if (GameRecord.Zoom_3_counter == 6)
                 {
-                    num = 3945;
+                    upgradePrice = 3945;
                 }
                 else
                 {
-                    num = 4775;
+                    upgradePrice = 4775;
                 }
             }else if (StoreRecord.WeaponClicked == 4)
             {
                 if (GameRecord.Zoom_4_counter == 1)
                 {
-                    num = 1250;
+                    upgradePrice = 1250;
                 }
                 else if (GameRecord.Zoom_4_counter == 2)
                 {
-                    num = 1550;
+                    upgradePrice = 1550;
                 }
                 else if (GameRecord.Zoom_4_counter == 3)
                 {
-                    num = 1950;
+                    upgradePrice = 1950;
                 }
                 else if (GameRecord.Zoom_4_counter == 4)
                 {
-                    num = 2750;
+                    upgradePrice = 2750;
                 }
                 else if (GameRecord.Zoom_4_counter == 5)
                 {
-                    num = 3050;
+                    upgradePrice = 3050;
                 }
                 else if (GameRecord.Zoom_4_counter == 6)
                 {
-                    num = 4050;
+                    upgradePrice = 4050;
                 }
                 else
                 {
-                    num = 5050;
+                    upgradePrice = 5050;
                 }
             }else if (StoreRecord.WeaponClicked == 5)
             {
                 if (GameRecord.Zoom_5_counter == 1)
                 {
-                    num = 1460;
+                    upgradePrice = 1460;
                 }
                 else if (GameRecord.Zoom_5_counter == 2)
                 {
-                    num = 1860;
+                    upgradePrice = 1860;
                 }
                 else if (GameRecord.Zoom_5_counter == 3)
                 {
-                    num = 2260;
+                    upgradePrice = 2260;
                 }
                 else if (GameRecord.Zoom_5_counter == 4)
                 {
-                    num = 2960;
+                    upgradePrice = 2960;
                 }
                 else if (GameRecord.Zoom_5_counter == 5)
                 {
-                    num = 3260;
+                    upgradePrice = 3260;
                 }
                 else if (GameRecord.Zoom_5_counter == 6)
                 {
-                    num = 4260;
+                    upgradePrice = 4260;
                 }
                 else
                 {
-                    num = 5260;
+                    upgradePrice = 5260;
                 }
             }
-            if(GameRecord.CollectedCoins < num)
+            if(GameRecord.CollectedCoins < upgradePrice)
             {
-                UpgradationPrice_text.text = "PRICE: " + num.ToString();
+                UpgradationPrice_text.text = "PRICE: " + upgradePrice.ToString();
                 NotEnoughtCoinsPopUp.gameObject.SetActive(true);
             }
             else
@@ -1512,7 +1512,7 @@ public class GunsManager : MonoBehaviour
                 MainSliders[5].value += 8.0f;
                 BackSliders[5].value = MainSliders[5].value + 8.0f;
 
-                BuyItNow.text = num.ToString();
+                BuyItNow.text = upgradePrice.ToString();
                 ZoomClicked_flag = true;
                 UpgradePopUp.gameObject.SetActive(true);
             }
@@ -1523,7 +1523,7 @@ public class GunsManager : MonoBehaviour
     {
         _refsoundManager.PlayBtnSound();
 
-        if (GameRecord.CollectedCoins < num)
+        if (GameRecord.CollectedCoins < upgradePrice)
         {
             NotEnoughtCoinsPopUp.gameObject.SetActive(true);
         }
@@ -1538,158 +1538,158 @@ public class GunsManager : MonoBehaviour
             {
                 if (GameRecord.stability_1_counter == 1)
                 {
-                    num = 750;
+                    upgradePrice = 750;
                 }
                 else if (GameRecord.stability_1_counter == 2)
                 {
-                    num = 1500;
+                    upgradePrice = 1500;
                 }
                 else if (GameRecord.stability_1_counter == 3)
                 {
-                    num = 1700;
+                    upgradePrice = 1700;
                 }
                 else if (GameRecord.stability_1_counter == 4)
                 {
-                    num = 2500;
+                    upgradePrice = 2500;
                 }
                 else if (GameRecord.stability_1_counter == 5)
                 {
-                    num = 2800;
+                    upgradePrice = 2800;
                 }
                 else if (GameRecord.stability_1_counter == 6)
                 {
-                    num = 3500;
+                    upgradePrice = 3500;
                 }
                 else
                 {
-                    num = 4000;
+                    upgradePrice = 4000;
                 }
             }
             else if (StoreRecord.WeaponClicked == 2)
             {
                 if (GameRecord.stability_2_counter == 1)
                 {
-                    num = 1120;
+                    upgradePrice = 1120;
                 }
                 else if (GameRecord.stability_2_counter == 2)
                 {
-                    num = 1520;
+                    upgradePrice = 1520;
                 }
                 else if (GameRecord.stability_2_counter == 3)
                 {
-                    num = 1720;
+                    upgradePrice = 1720;
                 }
                 else if (GameRecord.stability_2_counter == 4)
                 {
-                    num = 2225;
+                    upgradePrice = 2225;
                 }
                 else if (GameRecord.stability_2_counter == 5)
                 {
-                    num = 2925;
+                    upgradePrice = 2925;
                 }
                 else if (GameRecord.stability_2_counter == 6)
                 {
-                    num = 3120;
+                    upgradePrice = 3120;
                 }
                 else
                 {
-                    num = 3420;
+                    upgradePrice = 3420;
                 }
             }else if (StoreRecord.WeaponClicked == 3)
             {
                 if (GameRecord.stability_3_counter == 1)
                 {
-                    num = 1225;
+                    upgradePrice = 1225;
                 }
                 else if (GameRecord.stability_3_counter == 2)
                 {
-                    num = 1525;
+                    upgradePrice = 1525;
                 }
                 else if (GameRecord.stability_3_counter == 3)
                 {
-                    num = 1925;
+                    upgradePrice = 1925;
                 }
                 else if (GameRecord.stability_3_counter == 4)
                 {
-                    num = 2325;
+                    upgradePrice = 2325;
                 }
                 else if (GameRecord.stability_3_counter == 5)
                 {
-                    num = 2925;
+                    upgradePrice = 2925;
                 }
                 else if (GameRecord.stability_3_counter == 6)
                 {
-                    num = 3925;
+                    upgradePrice = 3925;
                 }
                 else
                 {
-                    num = 4725;
+                    upgradePrice = 4725;
                 }
             }else if (StoreRecord.WeaponClicked == 4)
             {
                 if (GameRecord.stability_4_counter == 1)
                 {
-                    num = 1220;
+                    upgradePrice = 1220;
                 }
                 else if (GameRecord.stability_4_counter == 2)
                 {
-                    num = 1520;
+                    upgradePrice = 1520;
                 }
                 else if (GameRecord.stability_4_counter == 3)
                 {
-                    num = 1920;
+                    upgradePrice = 1920;
                 }
                 else if (GameRecord.stability_4_counter == 4)
                 {
-                    num = 2720;
+                    upgradePrice = 2720;
                 }
                 else if (GameRecord.stability_4_counter == 5)
                 {
-                    num = 3020;
+                    upgradePrice = 3020;
                 }
                 else if (GameRecord.stability_4_counter == 6)
                 {
-                    num = 4020;
+                    upgradePrice = 4020;
                 }
                 else
                 {
-                    num = 5020;
+                    upgradePrice = 5020;
                 }
             }else if (StoreRecord.WeaponClicked == 5)
             {
                 if (GameRecord.stability_5_counter == 1)
                 {
-                    num = 1430;
+                    upgradePrice = 1430;
                 }
                 else if (GameRecord.stability_5_counter == 2)
                 {
-                    num = 1863;
+                    upgradePrice = 1863;
                 }
                 else if (GameRecord.stability_5_counter == 3)
                 {
-                    num = 2230;
+                    upgradePrice = 2230;
                 }
                 else if (GameRecord.stability_5_counter == 4)
                 {
-                    num = 2933;
+                    upgradePrice = 2933;
                 }
                 else if (GameRecord.stability_5_counter == 5)
                 {
-                    num = 3233;
+                    upgradePrice = 3233;
                 }
                 else if (GameRecord.stability_5_counter == 6)
                 {
-                    num = 4230;
+                    upgradePrice = 4230;
                 }
                 else
                 {
-                    num = 5230;
+                    upgradePrice = 5230;
                 }
             }
 
-            if(GameRecord.CollectedCoins < num)
+            if(GameRecord.CollectedCoins < upgradePrice)
             {
-                UpgradationPrice_text.text = "PRICE: " + num.ToString();
+                UpgradationPrice_text.text = "PRICE: " + upgradePrice.ToString();
                 NotEnoughtCoinsPopUp.gameObject.SetActive(true);
             }
             else
@@ -1697,7 +1697,7 @@ public class GunsManager : MonoBehaviour
                 MainSliders[6].value += 10.0f;
                 BackSliders[6].value = MainSliders[6].value + 10.0f;
 
-                BuyItNow.text = num.ToString();
+                BuyItNow.text = upgradePrice.ToString();
                 StabilityClicked_flag = true;
                 UpgradePopUp.gameObject.SetActive(true);
             }
@@ -1833,9 +1833,9 @@ public class GunsManager : MonoBehaviour
             StabilityClicked_flag = false;
         }
 
-        if(GameRecord.CollectedCoins >= num)
+        if(GameRecord.CollectedCoins >= upgradePrice)
         {
-            GameRecord.CollectedCoins -= num;
+            GameRecord.CollectedCoins -= upgradePrice;
             if (StoreRecord.WeaponClicked == 1)
             {
                 UpdateMydata(1);
@@ -1859,7 +1859,7 @@ public class GunsManager : MonoBehaviour
         }
 
 
-        num = 0;
+        upgradePrice = 0;
         UpgradePopUp.gameObject.SetActive(false);
     }
 
@@ -1867,13 +1867,13 @@ public class GunsManager : MonoBehaviour
 
     public void CrossButton_NotEnoughCoinsPopUp()
     {
-        num = 0;
+        upgradePrice = 0;
         NotEnoughtCoinsPopUp.gameObject.SetActive(false);
     }
 
     public void NoUpgradeButtonFunc()
     {
-        num = 0;
+        upgradePrice = 0;
         DamageClicked_flag = false;
         RangeClicked_flag = false;
         ReloadClicked_flag = false;

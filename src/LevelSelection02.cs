@@ -38,78 +38,78 @@ public class LevelSelection02 : MonoBehaviour {
 		_referencetosettingmenu = FindObjectOfType<SettingMenu>();
 		GameRecord.SelectedLevel = indexNo;
 
-		levelcontainer loadLevel = levelcontainer.Load(path);
+		levelcontainer container = levelcontainer.Load(path);
 
-		foreach(Level a in loadLevel.Levels)
+		foreach(Level level in container.Levels)
 		{
-			if(a.name == indexNo)
+			if(level.name == indexNo)
 			{
-				LevelDescription.text = a.description;
-				LevelName.text = a.objective;
-				Reward_text.text = a.reward.ToString();
+				LevelDescription.text = level.description;
+				LevelName.text = level.objective;
+				Reward_text.text = level.reward.ToString();
 
 				if(StoreRecord.EquipedGun == 1)
 				{
-					if(StoreRecord.Damage_1 < a.Damage)
+					if(StoreRecord.Damage_1 < level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(false);
 						CautionImage[1].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Damage_1 >= a.Damage)
+					else if(StoreRecord.Damage_1 >= level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(true);
 						CautionImage[1].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Range_1 < a.range)
+					if(StoreRecord.Range_1 < level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(false);
 						CautionImage[2].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Range_1 >= a.range)
+					else if(StoreRecord.Range_1 >= level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(true);
 						CautionImage[2].gameObject.SetActive(false);
 					}
-					if(StoreRecord.Body_1 < a.stability)
+					if(StoreRecord.Body_1 < level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(false);
 						CautionImage[3].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Body_1 >= a.stability)
+					else if(StoreRecord.Body_1 >= level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(true);
 						CautionImage[3].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Zoom_1 < a.zoom)
+					if(StoreRecord.Zoom_1 < level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(false);
 						CautionImage[4].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Zoom_1 >= a.zoom)
+					else if(StoreRecord.Zoom_1 >= level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(true);
 						CautionImage[4].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Clipsize_1 < a.clipSize)
+					if(StoreRecord.Clipsize_1 < level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(false);
 						CautionImage[5].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Clipsize_1 >= a.clipSize)
+					else if(StoreRecord.Clipsize_1 >= level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(true);
 						CautionImage[5].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Reload_1 < a.reLoad)
+					if(StoreRecord.Reload_1 < level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(false);
 						CautionImage[6].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Reload_1 >= a.reLoad)
+					else if(StoreRecord.Reload_1 >= level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(true);
 						CautionImage[6].gameObject.SetActive(false);
@@ -117,66 +117,66 @@ public class LevelSelection02 : MonoBehaviour {
 				}
 				else if(StoreRecord.EquipedGun == 2)
 				{
-					if(StoreRecord.Damage_2 < a.Damage)
+					if(StoreRecord.Damage_2 < level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(false);
 						CautionImage[1].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Damage_2 >= a.Damage)
+					else if(StoreRecord.Damage_2 >= level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(true);
 						CautionImage[1].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Range_2 < a.range)
+					if(StoreRecord.Range_2 < level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(false);
 						CautionImage[2].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Range_2 >= a.range)
+					else if(StoreRecord.Range_2 >= level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(true);
 						CautionImage[2].gameObject.SetActive(false);
 					}
-					if(StoreRecord.Body_2 < a.stability)
+					if(StoreRecord.Body_2 < level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(false);
 						CautionImage[3].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Body_2 >= a.stability)
+					else if(StoreRecord.Body_2 >= level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(true);
 						CautionImage[3].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Zoom_2 < a.zoom)
+					if(StoreRecord.Zoom_2 < level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(false);
 						CautionImage[4].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Zoom_2 >= a.zoom)
+					else if(StoreRecord.Zoom_2 >= level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(true);
 						CautionImage[4].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Clipsize_2 < a.clipSize)
+					if(StoreRecord.Clipsize_2 < level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(false);
 						CautionImage[5].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Clipsize_2 >= a.clipSize)
+					else if(StoreRecord.Clipsize_2 >= level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(true);
 						CautionImage[5].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Reload_2 < a.reLoad)
+					if(StoreRecord.Reload_2 < level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(false);
 						CautionImage[6].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Reload_2 >= a.reLoad)
+					else if(StoreRecord.Reload_2 >= level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(true);
 						CautionImage[6].gameObject.SetActive(false);
@@ -184,66 +184,66 @@ public class LevelSelection02 : MonoBehaviour {
 				}
 				else if(StoreRecord.EquipedGun == 3)
 				{
-					if(StoreRecord.Damage_3 < a.Damage)
+					if(StoreRecord.Damage_3 < level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(false);
 						CautionImage[1].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Damage_3 >= a.Damage)
+					else if(StoreRecord.Damage_3 >= level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(true);
 						CautionImage[1].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Range_3 < a.range)
+					if(StoreRecord.Range_3 < level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(false);
 						CautionImage[2].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Range_3 >= a.range)
+					else if(StoreRecord.Range_3 >= level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(true);
 						CautionImage[2].gameObject.SetActive(false);
 					}
-					if(StoreRecord.Body_3 < a.stability)
+					if(StoreRecord.Body_3 < level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(false);
 						CautionImage[3].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Body_3 >= a.stability)
+					else if(StoreRecord.Body_3 >= level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(true);
 						CautionImage[3].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Zoom_3 < a.zoom)
+					if(StoreRecord.Zoom_3 < level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(false);
 						CautionImage[4].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Zoom_3 >= a.zoom)
+					else if(StoreRecord.Zoom_3 >= level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(true);
 						CautionImage[4].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Clipsize_3 < a.clipSize)
+					if(StoreRecord.Clipsize_3 < level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(false);
 						CautionImage[5].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Clipsize_3 >= a.clipSize)
+					else if(StoreRecord.Clipsize_3 >= level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(true);
 						CautionImage[5].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Reload_3 < a.reLoad)
+					if(StoreRecord.Reload_3 < level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(false);
 						CautionImage[6].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Reload_3 >= a.reLoad)
+					else if(StoreRecord.Reload_3 >= level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(true);
 						CautionImage[6].gameObject.SetActive(false);
@@ -251,66 +251,66 @@ public class LevelSelection02 : MonoBehaviour {
 				}
 				else if(StoreRecord.EquipedGun == 4)
 				{
-					if(StoreRecord.Damage_4 < a.Damage)
+					if(StoreRecord.Damage_4 < level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(false);
 						CautionImage[1].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Damage_4 >= a.Damage)
+					else if(StoreRecord.Damage_4 >= level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(true);
 						CautionImage[1].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Range_4 < a.range)
+					if(StoreRecord.Range_4 < level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(false);
 						CautionImage[2].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Range_4 >= a.range)
+					else if(StoreRecord.Range_4 >= level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(true);
 						CautionImage[2].gameObject.SetActive(false);
 					}
-					if(StoreRecord.Body_4 < a.stability)
+					if(StoreRecord.Body_4 < level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(false);
 						CautionImage[3].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Body_4 >= a.stability)
+					else if(StoreRecord.Body_4 >= level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(true);
 						CautionImage[3].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Zoom_4 < a.zoom)
+					if(StoreRecord.Zoom_4 < level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(false);
 						CautionImage[4].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Zoom_4 >= a.zoom)
+					else if(StoreRecord.Zoom_4 >= level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(true);
 						CautionImage[4].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Clipsize_4 < a.clipSize)
+					if(StoreRecord.Clipsize_4 < level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(false);
 						CautionImage[5].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Clipsize_4 >= a.clipSize)
+					else if(StoreRecord.Clipsize_4 >= level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(true);
 						CautionImage[5].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Reload_4 < a.reLoad)
+					if(StoreRecord.Reload_4 < level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(false);
 						CautionImage[6].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Reload_4 >= a.reLoad)
+					else if(StoreRecord.Reload_4 >= level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(true);
 						CautionImage[6].gameObject.SetActive(false);
@@ -318,66 +318,66 @@ public class LevelSelection02 : MonoBehaviour {
 				}
 				else if(StoreRecord.EquipedGun == 5)
 				{
-					if(StoreRecord.Damage_5 < a.Damage)
+					if(StoreRecord.Damage_5 < level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(false);
 						CautionImage[1].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Damage_5 >= a.Damage)
+					else if(StoreRecord.Damage_5 >= level.Damage)
 					{
 						GreenTickImage[1].gameObject.SetActive(true);
 						CautionImage[1].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Range_5 < a.range)
+					if(StoreRecord.Range_5 < level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(false);
 						CautionImage[2].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Range_5 >= a.range)
+					else if(StoreRecord.Range_5 >= level.range)
 					{
 						GreenTickImage[2].gameObject.SetActive(true);
 						CautionImage[2].gameObject.SetActive(false);
 					}
-					if(StoreRecord.Body_5 < a.stability)
+					if(StoreRecord.Body_5 < level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(false);
 						CautionImage[3].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Body_5 >= a.stability)
+					else if(StoreRecord.Body_5 >= level.stability)
 					{
 						GreenTickImage[3].gameObject.SetActive(true);
 						CautionImage[3].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Zoom_5 < a.zoom)
+					if(StoreRecord.Zoom_5 < level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(false);
 						CautionImage[4].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Zoom_5 >= a.zoom)
+					else if(StoreRecord.Zoom_5 >= level.zoom)
 					{
 						GreenTickImage[4].gameObject.SetActive(true);
 						CautionImage[4].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Clipsize_5 < a.clipSize)
+					if(StoreRecord.Clipsize_5 < level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(false);
 						CautionImage[5].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Clipsize_5 >= a.clipSize)
+					else if(StoreRecord.Clipsize_5 >= level.clipSize)
 					{
 						GreenTickImage[5].gameObject.SetActive(true);
 						CautionImage[5].gameObject.SetActive(false);
 					}
 
-					if(StoreRecord.Reload_5 < a.reLoad)
+					if(StoreRecord.Reload_5 < level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(false);
 						CautionImage[6].gameObject.SetActive(true);
 					}
-					else if(StoreRecord.Reload_5 >= a.reLoad)
+					else if(StoreRecord.Reload_5 >= level.reLoad)
 					{
 						GreenTickImage[6].gameObject.SetActive(true);
 						CautionImage[6].gameObject.SetActive(false);
@@ -430,79 +430,79 @@ public class LevelSelection02 : MonoBehaviour {
 		GameRecord.SelectedLevel = indexNo;
 
 			LevelNumber.text = indexNo.ToString();
-			levelcontainer loadLevel = levelcontainer.Load(path);
+			levelcontainer container = levelcontainer.Load(path);
 
-			foreach(Level a in loadLevel.Levels)
+			foreach(Level level in container.Levels)
 			{
-				if(a.name == indexNo)
+				if(level.name == indexNo)
 				{
-					LevelDescription.text = a.description;
-					LevelName.text = a.objective;
-					Reward_text.text = a.reward.ToString();
+					LevelDescription.text = level.description;
+					LevelName.text = level.objective;
+					Reward_text.text = level.reward.ToString();
 
 					//Gun 1
 					if(StoreRecord.EquipedGun == 1)
 					{
-						if(StoreRecord.Damage_1 < a.Damage)
+						if(StoreRecord.Damage_1 < level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(false);
 							CautionImage[1].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Damage_1 >= a.Damage)
+						else if(StoreRecord.Damage_1 >= level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(true);
 							CautionImage[1].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Range_1 < a.range)
+						if(StoreRecord.Range_1 < level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(false);
 							CautionImage[2].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Range_1 >= a.range)
+						else if(StoreRecord.Range_1 >= level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(true);
 							CautionImage[2].gameObject.SetActive(false);
 						}
-						if(StoreRecord.Body_1 < a.stability)
+						if(StoreRecord.Body_1 < level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(false);
 							CautionImage[3].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Body_1 >= a.stability)
+						else if(StoreRecord.Body_1 >= level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(true);
 							CautionImage[3].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Zoom_1 < a.zoom)
+						if(StoreRecord.Zoom_1 < level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(false);
 							CautionImage[4].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Zoom_1 >= a.zoom)
+						else if(StoreRecord.Zoom_1 >= level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(true);
 							CautionImage[4].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Clipsize_1 < a.clipSize)
+						if(StoreRecord.Clipsize_1 < level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(false);
 							CautionImage[5].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Clipsize_1 >= a.clipSize)
+						else if(StoreRecord.Clipsize_1 >= level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(true);
 							CautionImage[5].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Reload_1 < a.reLoad)
+						if(StoreRecord.Reload_1 < level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(false);
 							CautionImage[6].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Reload_1 >= a.reLoad)
+						else if(StoreRecord.Reload_1 >= level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(true);
 							CautionImage[6].gameObject.SetActive(false);
@@ -511,66 +511,66 @@ public class LevelSelection02 : MonoBehaviour {
 					//Gun 2
 					else if(StoreRecord.EquipedGun == 2)
 					{
-						if(StoreRecord.Damage_2 < a.Damage)
+						if(StoreRecord.Damage_2 < level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(false);
 							CautionImage[1].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Damage_2 >= a.Damage)
+						else if(StoreRecord.Damage_2 >= level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(true);
 							CautionImage[1].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Range_2 < a.range)
+						if(StoreRecord.Range_2 < level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(false);
 							CautionImage[2].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Range_2 >= a.range)
+						else if(StoreRecord.Range_2 >= level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(true);
 							CautionImage[2].gameObject.SetActive(false);
 						}
-						if(StoreRecord.Body_2 < a.stability)
+						if(StoreRecord.Body_2 < level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(false);
 							CautionImage[3].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Body_2 >= a.stability)
+						else if(StoreRecord.Body_2 >= level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(true);
 							CautionImage[3].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Zoom_2 < a.zoom)
+						if(StoreRecord.Zoom_2 < level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(false);
 							CautionImage[4].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Zoom_2 >= a.zoom)
+						else if(StoreRecord.Zoom_2 >= level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(true);
 							CautionImage[4].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Clipsize_2 < a.clipSize)
+						if(StoreRecord.Clipsize_2 < level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(false);
 							CautionImage[5].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Clipsize_2 >= a.clipSize)
+						else if(StoreRecord.Clipsize_2 >= level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(true);
 							CautionImage[5].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Reload_2 < a.reLoad)
+						if(StoreRecord.Reload_2 < level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(false);
 							CautionImage[6].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Reload_2 >= a.reLoad)
+						else if(StoreRecord.Reload_2 >= level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(true);
 							CautionImage[6].gameObject.SetActive(false);
@@ -578,15 +578,15 @@ public class LevelSelection02 : MonoBehaviour {
 					}
 					else if(StoreRecord.EquipedGun == 3)
 					{
-						ShowNeeds(a, StoreRecord.Damage_3, StoreRecord.Range_3, StoreRecord.Body_3, StoreRecord.Zoom_3, StoreRecord.Clipsize_3, StoreRecord.Reload_3);
+						ShowNeeds(level, StoreRecord.Damage_3, StoreRecord.Range_3, StoreRecord.Body_3, StoreRecord.Zoom_3, StoreRecord.Clipsize_3, StoreRecord.Reload_3);
 					}
 					else if(StoreRecord.EquipedGun == 4)
 					{
-						ShowNeeds(a, StoreRecord.Damage_4, StoreRecord.Range_4, StoreRecord.Body_4, StoreRecord.Zoom_4, StoreRecord.Clipsize_4, StoreRecord.Reload_4);
+						ShowNeeds(level, StoreRecord.Damage_4, StoreRecord.Range_4, StoreRecord.Body_4, StoreRecord.Zoom_4, StoreRecord.Clipsize_4, StoreRecord.Reload_4);
 					}
 					else if(StoreRecord.EquipedGun == 5)
 					{
-						ShowNeeds(a, StoreRecord.Damage_5, StoreRecord.Range_5, StoreRecord.Body_5, StoreRecord.Zoom_5, StoreRecord.Clipsize_5, StoreRecord.Reload_5);
+						ShowNeeds(level, StoreRecord.Damage_5, StoreRecord.Range_5, StoreRecord.Body_5, StoreRecord.Zoom_5, StoreRecord.Clipsize_5, StoreRecord.Reload_5);
 					}
 					else
 					{
@@ -618,78 +618,78 @@ public class LevelSelection02 : MonoBehaviour {
 			GameRecord.SelectedLevel = indexNo;
 			Debug.Log("backward is working");
 			LevelNumber.text = indexNo.ToString();
-			levelcontainer loadLevel = levelcontainer.Load(path);
-			foreach(Level a in loadLevel.Levels)
+			levelcontainer container = levelcontainer.Load(path);
+			foreach(Level level in container.Levels)
 			{
-				if(a.name == indexNo)
+				if(level.name == indexNo)
 				{
-					LevelDescription.text = a.description;
-					LevelName.text = a.objective;
-					Reward_text.text = a.reward.ToString();
+					LevelDescription.text = level.description;
+					LevelName.text = level.objective;
+					Reward_text.text = level.reward.ToString();
 
 					//Gun1
 					if(StoreRecord.EquipedGun == 1)
 					{
-						if(StoreRecord.Damage_1 < a.Damage)
+						if(StoreRecord.Damage_1 < level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(false);
 							CautionImage[1].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Damage_1 >= a.Damage)
+						else if(StoreRecord.Damage_1 >= level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(true);
 							CautionImage[1].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Range_1 < a.range)
+						if(StoreRecord.Range_1 < level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(false);
 							CautionImage[2].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Range_1 >= a.range)
+						else if(StoreRecord.Range_1 >= level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(true);
 							CautionImage[2].gameObject.SetActive(false);
 						}
-						if(StoreRecord.Body_1 < a.stability)
+						if(StoreRecord.Body_1 < level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(false);
 							CautionImage[3].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Body_1 >= a.stability)
+						else if(StoreRecord.Body_1 >= level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(true);
 							CautionImage[3].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Zoom_1 < a.zoom)
+						if(StoreRecord.Zoom_1 < level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(false);
 							CautionImage[4].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Zoom_1 >= a.zoom)
+						else if(StoreRecord.Zoom_1 >= level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(true);
 							CautionImage[4].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Clipsize_1 < a.clipSize)
+						if(StoreRecord.Clipsize_1 < level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(false);
 							CautionImage[5].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Clipsize_1 >= a.clipSize)
+						else if(StoreRecord.Clipsize_1 >= level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(true);
 							CautionImage[5].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Reload_1 < a.reLoad)
+						if(StoreRecord.Reload_1 < level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(false);
 							CautionImage[6].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Reload_1 >= a.reLoad)
+						else if(StoreRecord.Reload_1 >= level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(true);
 							CautionImage[6].gameObject.SetActive(false);
@@ -698,66 +698,66 @@ public class LevelSelection02 : MonoBehaviour {
 					//Gun2
 					else if(StoreRecord.EquipedGun == 2)
 					{
-						if(StoreRecord.Damage_2 < a.Damage)
+						if(StoreRecord.Damage_2 < level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(false);
 							CautionImage[1].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Damage_2 >= a.Damage)
+						else if(StoreRecord.Damage_2 >= level.Damage)
 						{
 							GreenTickImage[1].gameObject.SetActive(true);
 							CautionImage[1].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Range_2 < a.range)
+						if(StoreRecord.Range_2 < level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(false);
 							CautionImage[2].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Range_2 >= a.range)
+						else if(StoreRecord.Range_2 >= level.range)
 						{
 							GreenTickImage[2].gameObject.SetActive(true);
 							CautionImage[2].gameObject.SetActive(false);
 						}
-						if(StoreRecord.Body_2 < a.stability)
+						if(StoreRecord.Body_2 < level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(false);
 							CautionImage[3].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Body_2 >= a.stability)
+						else if(StoreRecord.Body_2 >= level.stability)
 						{
 							GreenTickImage[3].gameObject.SetActive(true);
 							CautionImage[3].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Zoom_2 < a.zoom)
+						if(StoreRecord.Zoom_2 < level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(false);
 							CautionImage[4].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Zoom_2 >= a.zoom)
+						else if(StoreRecord.Zoom_2 >= level.zoom)
 						{
 							GreenTickImage[4].gameObject.SetActive(true);
 							CautionImage[4].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Clipsize_2 < a.clipSize)
+						if(StoreRecord.Clipsize_2 < level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(false);
 							CautionImage[5].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Clipsize_2 >= a.clipSize)
+						else if(StoreRecord.Clipsize_2 >= level.clipSize)
 						{
 							GreenTickImage[5].gameObject.SetActive(true);
 							CautionImage[5].gameObject.SetActive(false);
 						}
 						
-						if(StoreRecord.Reload_2 < a.reLoad)
+						if(StoreRecord.Reload_2 < level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(false);
 							CautionImage[6].gameObject.SetActive(true);
 						}
-						else if(StoreRecord.Reload_2 >= a.reLoad)
+						else if(StoreRecord.Reload_2 >= level.reLoad)
 						{
 							GreenTickImage[6].gameObject.SetActive(true);
 							CautionImage[6].gameObject.SetActive(false);
@@ -765,15 +765,15 @@ public class LevelSelection02 : MonoBehaviour {
 					}
 					else if(StoreRecord.EquipedGun == 3)
 					{
-						ShowNeeds(a, StoreRecord.Damage_3, StoreRecord.Range_3, StoreRecord.Body_3, StoreRecord.Zoom_3, StoreRecord.Clipsize_3, StoreRecord.Reload_3);
+						ShowNeeds(level, StoreRecord.Damage_3, StoreRecord.Range_3, StoreRecord.Body_3, StoreRecord.Zoom_3, StoreRecord.Clipsize_3, StoreRecord.Reload_3);
 					}
 					else if(StoreRecord.EquipedGun == 4)
 					{
-						ShowNeeds(a, StoreRecord.Damage_4, StoreRecord.Range_4, StoreRecord.Body_4, StoreRecord.Zoom_4, StoreRecord.Clipsize_4, StoreRecord.Reload_4);
+						ShowNeeds(level, StoreRecord.Damage_4, StoreRecord.Range_4, StoreRecord.Body_4, StoreRecord.Zoom_4, StoreRecord.Clipsize_4, StoreRecord.Reload_4);
 					}
 					else if(StoreRecord.EquipedGun == 5)
 					{
-						ShowNeeds(a, StoreRecord.Damage_5, StoreRecord.Range_5, StoreRecord.Body_5, StoreRecord.Zoom_5, StoreRecord.Clipsize_5, StoreRecord.Reload_5);
+						ShowNeeds(level, StoreRecord.Damage_5, StoreRecord.Range_5, StoreRecord.Body_5, StoreRecord.Zoom_5, StoreRecord.Clipsize_5, StoreRecord.Reload_5);
 					}
 				}
 			
@@ -839,10 +839,10 @@ public class LevelSelection02 : MonoBehaviour {
 
 
 	// The arrows' tick or caution for each of the six stats of guns 3 to 5, as Start sets them.
-	void ShowNeeds(Level a, float damage, float range, float stability, float zoom, float clipSize, float reLoad)
+	void ShowNeeds(Level level, float damage, float range, float stability, float zoom, float clipSize, float reLoad)
 	{
 		float[] have = { 0, damage, range, stability, zoom, clipSize, reLoad };
-		float[] need = { 0, a.Damage, a.range, a.stability, a.zoom, a.clipSize, a.reLoad };
+		float[] need = { 0, level.Damage, level.range, level.stability, level.zoom, level.clipSize, level.reLoad };
 		for(int i = 1; i < have.Length; i++)
 		{
 			GreenTickImage[i].gameObject.SetActive(have[i] >= need[i]);

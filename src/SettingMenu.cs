@@ -63,11 +63,11 @@ public class SettingMenu : MonoBehaviour {
         if (thisBtn.GetComponent<Image>().sprite == Music_on) {
             thisBtn.GetComponent<Image>().sprite = Music_off;
             music = false;
-            _refsoundManager.newfunction();
+            _refsoundManager.ApplyMusicSetting();
         } else if (thisBtn.GetComponent<Image>().sprite == Music_off) {
             thisBtn.GetComponent<Image>().sprite = Music_on;
             music = true;
-            _refsoundManager.newfunction();
+            _refsoundManager.ApplyMusicSetting();
         }
     }
     public void BackButton() {

@@ -80,7 +80,7 @@ public class SoundManager : MonoBehaviour {
 	}
 
 	// Menu music on or off by the settings menu's music switch.
-	public void newfunction () {
+	public void ApplyMusicSetting () {
 		if (SettingMenu.music) {
 			MusicOn ();
 		} else {

@@ -44,7 +44,7 @@ public class StoreTests
 
 		TestGame.Start();
 		TestGame.Do("click MainMenuUI.ExitButton", "click ExitMenu.YesButton");
-		Assert.True(Application.quitRequested && GameRecord.boolisquite);
+		Assert.True(Application.quitRequested && GameRecord.isQuit);
 	}
 
 	[Fact]
