@@ -98,7 +98,6 @@ public class Follow : MonoBehaviour
                 // camera arrives.
                 if (transform.localPosition.magnitude == EnemyPos.magnitude)
                 {
-                    GameObject EnemyObject = GameObject.FindGameObjectWithTag("Enemy");
                     Destroy(MyBullet.gameObject);
                     _cameraAnim.setbool();
                     EnemyPosGameObject.GetComponent<EnemyDamageHandler>().EnemyDie();
